@@ -1,0 +1,12 @@
+using System;
+using System.Windows.Forms;
+
+namespace TelreRo.Common.Forms.Controls
+{
+    public enum EnforcedDataType
+    {
+        Any = 0,
+        Number = 1,
+        Decimal = 2
+    }
+}

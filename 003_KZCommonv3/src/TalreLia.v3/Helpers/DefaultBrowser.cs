@@ -1,0 +1,24 @@
+using System.ComponentModel;
+using System.Diagnostics;
+
+namespace TelreRo.Common
+{
+    /// <summary>
+    /// Opens a web address with the desktop's default browser (the shell, xdg-open under Mono on Linux).
+    /// </summary>
+    public static class DefaultBrowser
+    {
+        public static void Open(string url)
+        {
+            try
+            {
+                Process.Start(new ProcessStartInfo(url) { UseShellExecute = true });
+            }
+            catch (Win32Exception ex)
+            {
+                // No program on this desktop opens web addresses: the program goes on.
+                ExceptionLogger.Log("Unable to open " + url + ": " + ex.Message);
+            }
+        }
+    }
+}

@@ -1,7 +1,7 @@
 using System;
 using System.Windows.Forms;
 
-namespace TelreRo.Common.Forms.Controls
+namespace TelreRo.UI.Controls
 {
     public enum EnforcedDataType
     {

@@ -52,6 +52,7 @@ namespace TelreRo.Common.DAL
             builder.UserID = "sysdba";
             builder.Charset = TelreRoDatabase.Charset;
             builder.Dialect = 3;
+            builder.Pooling = false;  // FirebirdClient's pool clean-up deadlocks with ClearAllPools under Mono
 
             if (TelreRoDatabase.DbType == DatabaseType.FirebirdEmbedded)
             {
@@ -89,7 +90,7 @@ namespace TelreRo.Common.DAL
             {
                 var connString = new FbConnectionStringBuilder
                                      {
-                                         Database = databaseFilePath.ToUpper(CultureInfo.InvariantCulture),
+                                         Database = databaseFilePath,
                                          UserID = TelreRoDatabase.DbUser,
                                          Password = TelreRoDatabase.DbPassword,
                                          ServerType = FbServerType.Embedded,

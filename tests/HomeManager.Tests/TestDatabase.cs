@@ -1,0 +1,34 @@
+using System;
+using System.IO;
+using FirebirdSql.Data.FirebirdClient;
+using TelreRo.Common.DAL;
+using Xunit;
+
+// The tests share TelreRoDatabase's static connection settings: run them one at a time.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace HomeManager.Tests
+{
+    /// <summary>
+    /// A fresh Home Manager database file (schema version 2) in a temporary folder, made the way the program makes one
+    /// and set as TelreRoDatabase's current database. Dispose deletes it.
+    /// </summary>
+    public sealed class TestDatabase : IDisposable
+    {
+        private readonly string _folder = Path.Combine(Path.GetTempPath(), "HomeManagerTests-" + Guid.NewGuid().ToString("N"));
+
+        public TestDatabase()
+        {
+            TelreRoDatabase.DbType = DatabaseType.FirebirdEmbedded;
+            TelreRoDatabase.DatabasePath = Path.Combine(_folder, "HomeInvData.hdb");
+            TelreRoDatabase.CreateFromScript("DatabaseCreateScript");
+            TelreRoDatabase.UpdateFromScript("DatabaseUpdateScript2");
+        }
+
+        public void Dispose()
+        {
+            FbConnection.ClearAllPools();
+            Directory.Delete(_folder, true);
+        }
+    }
+}

@@ -685,7 +685,7 @@ namespace TelreRo.HomeManager.Forms
         {
             CreateDefaultDirectoryIfMissing();
 
-            TelreRoDatabase.DbType = DatabaseType.Firebird;
+            TelreRoDatabase.DbType = DatabaseType.FirebirdServer;
             //Show the backup options form
             var backupOptionsForm = new BackupDatabase(".hbk");
             backupOptionsForm.DefaultDirectory = Settings.Default.DefaultBackupDirectory;

@@ -29,7 +29,7 @@ namespace TelreRo.HomeManager {
 			Application.SetCompatibleTextRenderingDefault(false);
 
 			// Local settings are not upgraded automatically when the application is updated.
-			Utilities.UpgradeLocalSettings(AppSettings.Default);
+			Utilities.UpgradeLocalSettings((ApplicationSettingsBase)AppSettings.Default);
 
 			FileInfo fileInfo = null;
 			if (args.Length > 0)
@@ -127,7 +127,7 @@ namespace TelreRo.HomeManager {
 					}
 				}
 				ApplicationStartupSupport.CheckDiskFreeSpace(file.FullName.Substring(0, 1));
-				TelreRoDatabase.DbType = DatabaseType.Embedded;
+				TelreRoDatabase.DbType = DatabaseType.FirebirdEmbedded;
 				TelreRoDatabase.DbPassword = "masterkey";
 				TelreRoDatabase.DatabasePath = file.FullName;
 				TelreRoDatabase.SetConnectionCharsetToDatabaseDefault();
@@ -178,7 +178,7 @@ namespace TelreRo.HomeManager {
 				{
 					Cursor.Current = Cursors.WaitCursor;
 
-					TelreRoDatabase.DbType = DatabaseType.Embedded;
+					TelreRoDatabase.DbType = DatabaseType.FirebirdEmbedded;
 					TelreRoDatabase.DatabasePath = file.FullName;
 
 					using (Common.Forms.UpdateDatabaseForm uf = new Common.Forms.UpdateDatabaseForm())

@@ -383,7 +383,7 @@ namespace TelreRo.HomeManager
                 return;
             }
 
-            if (TelreRo.Common.LicenseManager.CurrentLicense.Type != LicenseType.FullProduct)
+            if (TelreRo.Common.LicenseManager.CurrentLicense.Type != LicenseType.Full)
             {
                 Assets assetsCount = new Assets();
                 assetsCount.LoadAll();

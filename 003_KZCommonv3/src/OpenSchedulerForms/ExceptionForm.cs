@@ -202,7 +202,6 @@ namespace TelreRo.Common.Forms
 			// ExceptionForm
 			// 
 			this.AutoScaleDimensions = new System.Drawing.SizeF(7F, 15F);
-			this.AutoSize = true;
 			this.ClientSize = new System.Drawing.Size(384, 220);
 			this.Name = "ExceptionForm";
 			((System.ComponentModel.ISupportInitialize)(this.panelMiddle)).EndInit();

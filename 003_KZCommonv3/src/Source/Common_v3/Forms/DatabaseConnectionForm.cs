@@ -930,6 +930,7 @@ namespace TelreRo.Common.Forms
             this.AutoScaleDimensions = new System.Drawing.SizeF(7F, 15F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(449, 455);
+            this.ForeColor = System.Drawing.Color.Transparent;
             this.Name = "DatabaseConnectionForm";
             ((System.ComponentModel.ISupportInitialize)(this.panelMiddle)).EndInit();
             this.panelMiddle.ResumeLayout(false);

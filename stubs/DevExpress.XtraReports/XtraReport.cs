@@ -27,6 +27,9 @@ namespace DevExpress.XtraReports.UI
         /// <summary>The column whose value heads each group of rows in the preview; null for none.</summary>
         public string PreviewGroupColumn { get; set; }
 
+        /// <summary>Raised by ShowPreview before it reads DataSource, so that a report can shape its data.</summary>
+        public event PrintEventHandler BeforePrint;
+
         public PaperKind PaperKind { get; set; }
         public bool Landscape { get; set; }
 
@@ -45,6 +48,7 @@ namespace DevExpress.XtraReports.UI
 
         public void ShowPreview()
         {
+            if (BeforePrint != null) BeforePrint(this, new PrintEventArgs());
             DataView view = DataSource as DataView;
             if (view == null && DataSource is DataTable) view = ((DataTable)DataSource).DefaultView;
 

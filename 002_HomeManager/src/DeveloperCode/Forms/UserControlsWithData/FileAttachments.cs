@@ -139,13 +139,13 @@ namespace TelreRo.HomeManager.UserControls
             _dataFiles.AddNew();
 
             _dataFiles.FileName = theFile.Name;
-            _dataFiles.IsPicture = false;
+            _dataFiles.IsPicture = 0;
             _dataFiles.Record_ID = RecordNumber;
             _dataFiles.RecordType = RecordType;
 
             _metaDataFiles.AddNew();
             _metaDataFiles.FileName = theFile.Name;
-            _metaDataFiles.IsPicture = false;
+            _metaDataFiles.IsPicture = 0;
 
             try
             {

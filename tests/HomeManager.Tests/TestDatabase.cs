@@ -1,7 +1,9 @@
 using System;
 using System.IO;
+using System.Reflection;
 using FirebirdSql.Data.FirebirdClient;
 using TelreRo.Common.DAL;
+using TelreRo.HomeManager;
 using Xunit;
 
 // The tests share TelreRoDatabase's static connection settings: run them one at a time.
@@ -27,8 +29,24 @@ namespace HomeManager.Tests
 
         public void Dispose()
         {
+            ForgetViews();
             FbConnection.ClearAllPools();
             Directory.Delete(_folder, true);
+        }
+
+        /// <summary>
+        /// Lets go of the views a test made: they stay subscribed to ApplicationModel's static events (the program makes
+        /// them once), and a later test's events would reach them.
+        /// </summary>
+        public static void ForgetViews()
+        {
+            foreach (FieldInfo field in typeof(ApplicationModel).GetFields(BindingFlags.NonPublic | BindingFlags.Static))
+            {
+                if (typeof(Delegate).IsAssignableFrom(field.FieldType)) field.SetValue(null, null);
+            }
+            ApplicationModel.InventoryForm = null;
+            ApplicationModel.ReportForm = null;
+            ApplicationModel.ResidenceForm = null;
         }
     }
 }

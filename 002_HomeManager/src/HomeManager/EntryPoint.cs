@@ -142,7 +142,7 @@ namespace TelreRo.HomeManager {
 			}
 			catch (Exception ex)
 			{
-				if (ex.Message.StartsWith("Could not load file or assembly."))
+				if (ex.Message.StartsWith("Could not load file or assembly"))
 				{
 					throw;
 				}

@@ -80,7 +80,8 @@ namespace TelreRo.HomeManager
             }
             set
             {
-                EntryPoint.InitializeDatabase( new FileInfo(value) );
+                if (!EntryPoint.InitializeDatabase( new FileInfo(value) ))
+                    throw new LocalDatabaseUnavailableException(Resources.Localization.MainViewStringResources.DatabaseConnectionFailed);
 
                 if ( ConnectionStringChanged != null)
                 {

@@ -17,6 +17,19 @@ namespace TelreRo.HomeManager.Properties
             get { return defaultInstance; }
         }
 
+        /// <summary>
+        /// Saves the settings. Mono's settings file provider writes a setting that was never set as empty,
+        /// so every setting is set to its value first.
+        /// </summary>
+        public override void Save()
+        {
+            foreach (SettingsProperty property in this.Properties)
+            {
+                this[property.Name] = this[property.Name];
+            }
+            base.Save();
+        }
+
         [UserScopedSetting]
         [DefaultSettingValue("True")]
         public bool UpgradeSettings

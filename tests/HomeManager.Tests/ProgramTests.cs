@@ -1,0 +1,190 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using ComponentFactory.Krypton.Toolkit;
+using TelreRo.Common.DAL;
+using TelreRo.Common.Forms;
+using TelreRo.HomeManager;
+using TelreRo.HomeManager.Forms;
+using TelreRo.HomeManager.Properties;
+using Xunit;
+
+namespace HomeManager.Tests
+{
+    // Starting Home Manager, its data files and its main window, as EntryPoint and MainView join them.
+    public class ProgramTests : IDisposable
+    {
+        private readonly string _folder = Path.Combine(Path.GetTempPath(), "HomeManagerTests-" + Guid.NewGuid().ToString("N"));
+
+        public void Dispose()
+        {
+            TestDatabase.ForgetViews();
+            FirebirdSql.Data.FirebirdClient.FbConnection.ClearAllPools();
+            if (Directory.Exists(_folder)) Directory.Delete(_folder, true);
+        }
+
+        private FileInfo NewDataFile(string name)
+        {
+            return EntryPoint.CopyOrCreateDatabase(new FileInfo(Path.Combine(_folder, name)));
+        }
+
+        private static ToolStripItem Item(Form form, string name)
+        {
+            var items = new Stack<ToolStripItem>(form.Controls.OfType<ToolStrip>().SelectMany(s => s.Items.Cast<ToolStripItem>()));
+            while (items.Count > 0)
+            {
+                ToolStripItem item = items.Pop();
+                if (item.Name == name) return item;
+                if (item is ToolStripDropDownItem menu) foreach (ToolStripItem child in menu.DropDownItems) items.Push(child);
+            }
+            throw new ArgumentException(name);
+        }
+
+        // Runs EntryPoint.Main as a start of the program does; onWindow sees the top window while it is up.
+        private static void RunMain(string argument, Action<Form> onWindow)
+        {
+            var timer = new Timer { Interval = 200 };
+            timer.Tick += (s, e) =>
+            {
+                Form top = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && f.TopLevel);
+                if (top != null) onWindow(top);
+            };
+            timer.Start();
+            try
+            {
+                typeof(EntryPoint).GetMethod("Main", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, new object[] { new[] { argument } });
+            }
+            finally
+            {
+                timer.Stop();
+            }
+        }
+
+        [Fact]
+        public void J1_FirstStartCreatesTheDataFileAndLaterStartsReopenTheLastOne()
+        {
+            FileInfo file = NewDataFile("HomeManagerData.HDB");
+            Assert.Equal(file.FullName, Settings.Default.LastDatabaseFile);
+
+            TelreRoDatabase.DatabasePath = null;
+            Assert.True(EntryPoint.InitializeDatabase(null));
+            Assert.Equal(file.FullName, TelreRoDatabase.DatabasePath);
+
+            using (var main = new MainView(false))
+            {
+                Assert.Equal("Current database: " + file.FullName, main.Controls.OfType<StatusStrip>().Single().Items[0].Text);
+            }
+        }
+
+        [Fact]
+        public void J2_AHomeManagerFileOnTheCommandLineIsOpenedAndAnyOtherArgumentIsRefused()
+        {
+            FileInfo file = NewDataFile("Given.HDB");
+            string opened = null;
+            RunMain(file.FullName, window => { if (window is MainView) { opened = TelreRoDatabase.DatabasePath; window.Close(); } });
+            Assert.Equal(file.FullName, opened);
+
+            string message = null;
+            RunMain(Path.Combine(_folder, "notes.txt"), window =>
+            {
+                if (window is MainView) window.Close();
+                else { message = (string)window.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(window); window.Close(); }
+            });
+            Assert.Equal("The file is not a Home Manager data file (.hdb).", message);
+        }
+
+        [Fact]
+        public void J3_AnOlderDataFileIsUpgradedWhenOpened()
+        {
+            TelreRoDatabase.DbType = DatabaseType.FirebirdEmbedded;
+            TelreRoDatabase.DatabasePath = Path.Combine(_folder, "Old.HDB");
+            using (var form = new UpdateDatabaseForm())
+            {
+                form.CreateDatabase();
+            }
+            Assert.Equal(1, TelreRo.HomeManager.BLL.SchemaVersion.DatabaseVersion);
+
+            Assert.True(EntryPoint.InitializeDatabase(new FileInfo(Path.Combine(_folder, "Old.HDB"))));
+
+            Assert.Equal(2, TelreRo.HomeManager.BLL.SchemaVersion.DatabaseVersion);
+        }
+
+        [Fact]
+        public void J4_AFileThatCannotBeOpenedOffersTheWayOnAndQuitEndsTheProgram()
+        {
+            Directory.CreateDirectory(_folder);
+            string junk = Path.Combine(_folder, "Junk.HDB");
+            File.WriteAllText(junk, "not a data file");
+            bool offered = false, mainShown = false;
+
+            RunMain(junk, window =>
+            {
+                if (window is DataFileCannotBeOpened) { offered = true; ((Button)window.CancelButton).PerformClick(); }
+                else if (window is MainView) { mainShown = true; window.Close(); }
+            });
+
+            Assert.True(offered);
+            Assert.False(mainShown);
+        }
+
+        [Fact]
+        public void J6_J11_J12_J13_ViewsThemesAndAboutAreKeptByTheMainWindow()
+        {
+            NewDataFile("Window.HDB");
+            Assert.True(EntryPoint.InitializeDatabase(null));
+            using (var main = new MainView(false))
+            {
+                main.Show();
+                Item(main, "_toolStripButtonReports").PerformClick();
+                Assert.Same(main.Controls.OfType<KryptonPanel>().Single(), ApplicationModel.ReportForm.Parent);
+                Assert.Null(ApplicationModel.InventoryForm.Parent);
+
+                Item(main, "_blackToolStripMenuItem").PerformClick();
+                Assert.Equal(PaletteModeManager.Office2007Black, new KryptonManager(new System.ComponentModel.Container()).GlobalPaletteMode);
+                Assert.True(((ToolStripMenuItem)Item(main, "_blackToolStripMenuItem")).Checked);
+                Assert.False(((ToolStripMenuItem)Item(main, "_blueToolStripMenuItem")).Checked);
+
+                string edition = null;
+                var timer = new Timer { Interval = 200 };
+                timer.Tick += (s, e) => { timer.Stop(); var about = Application.OpenForms.OfType<AboutForm>().Single(); edition = string.Join(" ", about.Controls.Find("labelEdition", true).Select(c => c.Text)); about.Close(); };
+                timer.Start();
+                Item(main, "_aboutHomeManagerToolStripMenuItem").PerformClick();
+                Assert.Contains("Home Edition", edition);
+
+                main.Close();
+            }
+            Settings.Default.Reload();
+            Assert.Equal("Reports", Settings.Default.MainWindowSelectedForm);
+            Assert.Equal(PaletteModeManager.Office2007Black, Settings.Default.KryptonPalette);
+        }
+
+        [Fact]
+        public void J7_J8_AnotherDataFileIsOpenedAndOneThatCannotBeOpenedIsRefused()
+        {
+            NewDataFile("First.HDB");
+            Assert.True(EntryPoint.InitializeDatabase(null));
+            FileInfo second = NewDataFile("Second.HDB");
+            string changedTo = null;
+            EventHandler changed = (s, e) => changedTo = TelreRoDatabase.DatabasePath;
+            ApplicationModel.ConnectionStringChanged += changed;
+            try
+            {
+                ApplicationModel.DatabasePath = second.FullName;
+                Assert.Equal(second.FullName, changedTo);
+
+                changedTo = null;
+                string junk = Path.Combine(_folder, "Junk.HDB");
+                File.WriteAllText(junk, "not a data file");
+                Assert.Throws<LocalDatabaseUnavailableException>(() => ApplicationModel.DatabasePath = junk);
+                Assert.Null(changedTo);
+            }
+            finally
+            {
+                ApplicationModel.ConnectionStringChanged -= changed;
+            }
+        }
+    }
+}

@@ -1,6 +1,8 @@
 // Stand-in for the Krypton Toolkit's KryptonButton, KryptonCheckBox and KryptonRadioButton
 // (ComponentFactory.Krypton.Toolkit), written from Home Manager's own calls only: Windows Forms buttons whose
-// Values.Text is their Text. DialogResult, CheckedChanged and radio exclusivity come from the Windows Forms classes.
+// Values.Text is their Text. DialogResult is given to the form after the Click handlers; CheckedChanged and radio
+// exclusivity come from the Windows Forms classes.
+using System;
 using System.Drawing;
 using System.Windows.Forms;
 
@@ -9,6 +11,7 @@ namespace ComponentFactory.Krypton.Toolkit
     public class KryptonButton : Button
     {
         private ButtonStyle buttonStyle;
+        private DialogResult dialogResult;
 
         public KryptonButton()
         {
@@ -19,6 +22,25 @@ namespace ComponentFactory.Krypton.Toolkit
 
         public ContentValues Values { get; private set; }
         public ButtonLook StateCommon { get; private set; }
+
+        /// <summary>The result the button gives its form; a KryptonForm takes it after the Click handlers have run.</summary>
+        public new DialogResult DialogResult
+        {
+            get { return dialogResult; }
+            set { dialogResult = value; }
+        }
+
+        protected override void OnClick(EventArgs e)
+        {
+            Form form = FindForm();
+            if (form is KryptonForm)
+            {
+                ((KryptonForm)form).PerformDialogClick(dialogResult, delegate { base.OnClick(e); });
+                return;
+            }
+            if (form != null && dialogResult != DialogResult.None) form.DialogResult = dialogResult;
+            base.OnClick(e);
+        }
 
         public ButtonStyle ButtonStyle
         {

@@ -1,5 +1,6 @@
 // Stand-in for the Krypton Toolkit's KryptonForm (ComponentFactory.Krypton.Toolkit), written from Home Manager's
 // own calls only: a plain Form whose background follows the global palette (KryptonManager.GlobalPaletteMode).
+using System;
 using System.Drawing;
 using System.Windows.Forms;
 
@@ -20,6 +21,38 @@ namespace ComponentFactory.Krypton.Toolkit
         {
             get { return SystemColors.ControlText; }
             set { }
+        }
+
+        private DialogResult? clickedResult;
+
+        /// <summary>
+        /// While a dialog button's Click handlers run, this is that button's result, which a handler may change (to None
+        /// to keep the dialog open); the form takes it when they are done. Mono closes a modal form as soon as its
+        /// DialogResult is set, so a handler setting None afterwards could not keep it open.
+        /// </summary>
+        public new DialogResult DialogResult
+        {
+            get { return clickedResult ?? base.DialogResult; }
+            set
+            {
+                if (clickedResult.HasValue) clickedResult = value;
+                else base.DialogResult = value;
+            }
+        }
+
+        internal void PerformDialogClick(DialogResult result, Action click)
+        {
+            clickedResult = result;
+            try
+            {
+                click();
+            }
+            finally
+            {
+                DialogResult final = clickedResult.Value;
+                clickedResult = null;
+                if (final != DialogResult.None) base.DialogResult = final;
+            }
         }
 
         public void PerformNeedPaint(bool needLayout)

@@ -76,17 +76,17 @@ namespace HomeManager.Tests
         public void InputBox_RefusesAnEmptyNameAndKeepsAGivenOne()
         {
             bool stayedOpenOnEmpty = false;
-            var timer = new Timer { Interval = 50 };
+            int tick = 0;
+            var timer = new Timer { Interval = 100 };
             timer.Tick += (s, e) =>
             {
-                timer.Stop();
-                var box = Application.OpenForms.OfType<InputBox>().Single();
-                var text = box.Controls.Find("textBoxInput", true).Single();
-                text.Text = "  ";
-                ((Button)box.AcceptButton).PerformClick();
-                stayedOpenOnEmpty = box.Visible;
-                text.Text = "Garage";
-                ((Button)box.AcceptButton).PerformClick();
+                var box = Application.OpenForms.OfType<InputBox>().SingleOrDefault();
+                var text = box?.Controls.Find("textBoxInput", true).Single();
+                switch (++tick)
+                {
+                    case 1: text.Text = "  "; ((Button)box.AcceptButton).PerformClick(); break;
+                    case 3: stayedOpenOnEmpty = box != null && box.Visible; text.Text = "Garage"; ((Button)box.AcceptButton).PerformClick(); timer.Stop(); break;
+                }
             };
             timer.Start();
 

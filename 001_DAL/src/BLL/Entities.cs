@@ -21,6 +21,15 @@ namespace TelreRo.HomeManager.BLL
         }
     }
 
+    /// <summary>The home and its details (tblHomes); a data file holds one.</summary>
+    public class Homes : _tblHomes
+    {
+        public Homes()
+        {
+            this.ConnectionString = TelreRoDatabase.ConnectionString;
+        }
+    }
+
     /// <summary>The assets with their descriptions and pictures, one row per picture (view ALLASSETDATAVIEW).</summary>
     public class AllAssetDataView : _ALLASSETDATAVIEW
     {

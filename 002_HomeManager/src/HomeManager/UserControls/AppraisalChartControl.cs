@@ -97,6 +97,11 @@ namespace TelreRo.HomeManager.UserControls {
         public void ResizeChart()
         {
             this._pictureBox1.Size = this.Size;
+            if (_currentGraph != null)
+            {
+                _currentGraph.Size = this.Size;
+                _pictureBox1.Image = GraphRenderer.DrawGraph(_currentGraph);
+            }
         }
 
         /// <summary> 

@@ -201,7 +201,7 @@ namespace TelreRo.HomeManager.UserControls
         }
 
         #region BindListView
-        private void LoadListView()
+        public void LoadListView()
         {
             try
             {

@@ -31,6 +31,17 @@ namespace TelreRo.HomeManager.BLL
         }
 
         /// <summary>
+        /// Loads the assets whose description, brand, model, serial number or shop contains the text (any case).
+        /// </summary>
+        public bool LoadBySearchText(string text)
+        {
+            return this.LoadFromRawSql(
+                "SELECT * FROM \"tblAssets\" WHERE \"Description\" CONTAINING ? OR \"Brand\" CONTAINING ?"
+                + " OR \"ModelNumber\" CONTAINING ? OR \"SerialNumber\" CONTAINING ? OR \"PurchasedAt\" CONTAINING ?",
+                text, text, text, text, text);
+        }
+
+        /// <summary>
         /// Adds the column NotesText: the notes of each loaded asset as text.
         /// </summary>
         public void ConvertNotesFromBlobsToStrings()

@@ -21,6 +21,15 @@ namespace TelreRo.HomeManager.BLL
         }
     }
 
+    /// <summary>The repairs of the assets (tblRepair).</summary>
+    public class Repairs : _tblRepair
+    {
+        public Repairs()
+        {
+            this.ConnectionString = TelreRoDatabase.ConnectionString;
+        }
+    }
+
     /// <summary>The assets with their descriptions and pictures, one row per picture (view ALLASSETDATAVIEW).</summary>
     public class AllAssetDataView : _ALLASSETDATAVIEW
     {

@@ -1,0 +1,191 @@
+using System;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using TelreRo.HomeManager;
+using TelreRo.HomeManager.BLL;
+using TelreRo.HomeManager.Forms;
+using Xunit;
+
+namespace HomeManager.Tests
+{
+    // The Inventory view's asset list, search box and repair log, as InventoryForm joins them, on a real data file.
+    public class InventoryViewTests : IDisposable
+    {
+        private readonly TestDatabase _db = new TestDatabase();
+        private readonly int _tools, _garden, _shed, _garage, _drill, _saw;
+        private readonly InventoryForm _form;
+
+        public InventoryViewTests()
+        {
+            _tools = AddCategory("Tools");
+            _garden = AddCategory("Garden");
+            _shed = AddLocation("Shed");
+            _garage = AddLocation("Garage");
+            _drill = AddAsset("Drill", "Bosch", "PSB-500", _tools, _garage);
+            _saw = AddAsset("Saw", "Stanley", "FatMax", _tools, _shed);
+            AddAsset("Rake", "Fiskars", "QuikFit", _garden, _shed);
+            ApplicationModel.InventoryForm = _form = new InventoryForm();
+            _form.Show();
+        }
+
+        public void Dispose()
+        {
+            _form.Dispose();
+            _db.Dispose();
+        }
+
+        private static int AddCategory(string name)
+        {
+            var category = new AssetTypes();
+            category.AddNew();
+            category.Description = name;
+            category.Save();
+            return category.AssetTypeID;
+        }
+
+        private static int AddLocation(string name)
+        {
+            var location = new Locations();
+            location.AddNew();
+            location.Description = name;
+            location.Save();
+            return location.LocationID;
+        }
+
+        private static int AddAsset(string description, string brand, string model, int category, int location)
+        {
+            var asset = new Assets();
+            asset.AddNew();
+            asset.Description = description;
+            asset.Brand = brand;
+            asset.ModelNumber = model;
+            asset.AssetType_ID = category;
+            asset.Location_ID = location;
+            asset.Save();
+            return asset.AssetID;
+        }
+
+        private T Find<T>(string name) where T : Control
+        {
+            return (T)_form.Controls.Find(name, true).Single();
+        }
+
+        private ListView AssetList => Find<ListView>("_listViewAssets");
+
+        private string[] ListedAssets() => AssetList.Items.Cast<ListViewItem>().Select(i => i.Text).OrderBy(t => t).ToArray();
+
+        private ListViewItem FilterItem(string name) => Find<ListView>("_lstFilter").Items.Cast<ListViewItem>().Single(i => i.SubItems[1].Text == name);
+
+        private void PickFilter(string filterType, string name)
+        {
+            Find<ComboBox>("_cboFilter").SelectedItem = filterType;
+            Find<ListView>("_lstFilter").SelectedItems.Clear();
+            FilterItem(name).Selected = true;
+        }
+
+        // Runs the action on the first open form that matches, once it is shown (for modal dialogs).
+        private static void WhenShown(Func<Form, bool> match, Action<Form> action)
+        {
+            var timer = new Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                Form form = Application.OpenForms.Cast<Form>().FirstOrDefault(match);
+                if (form == null) return;
+                timer.Stop();
+                action(form);
+            };
+            timer.Start();
+        }
+
+        [Fact]
+        public void AssetList_ShowsTheAssetsOfTheCategoryOrLocationPicked()
+        {
+            PickFilter("Category", "Garden");
+            Assert.Equal(new[] { "Rake" }, ListedAssets());
+
+            PickFilter("Location", "Shed");
+            Assert.Equal(new[] { "Rake", "Saw" }, ListedAssets());
+        }
+
+        [Fact]
+        public void SearchBox_ListsTheAssetsWhoseTextContainsTheWords()
+        {
+            Find<TextBox>("_textSearch").Text = "fatmax";
+            Find<Button>("_buttonSearch").PerformClick();
+            Assert.Equal(new[] { "Saw" }, ListedAssets());
+        }
+
+        [Fact]
+        public void SelectingAnAsset_OpensItInTheTabs()
+        {
+            PickFilter("Category", "Tools");
+            AssetList.Items.Cast<ListViewItem>().Single(i => i.Text == "Saw").Selected = true;
+
+            Assert.Equal(_saw, ApplicationModel.SelectedAssetId);
+            Assert.Equal("Saw", _form.inventoryGeneral.txtDescription.Text);
+            Assert.Equal("Stanley", _form.inventoryGeneral.txtBrand.Text);
+        }
+
+        [Fact]
+        public void DraggingAssetsOntoACategory_MovesThemThere()
+        {
+            PickFilter("Category", "Tools");
+            foreach (ListViewItem item in AssetList.Items) item.Selected = true;
+            ListView filter = Find<ListView>("_lstFilter");
+            ListViewItem garden = FilterItem("Garden");
+            Cursor.Position = filter.PointToScreen(new System.Drawing.Point(garden.Bounds.Right - 20, garden.Bounds.Top + 5));
+            // The user lets the mouse button go over "Garden" (once).
+            bool dropped = false;
+            AssetList.QueryContinueDrag += (s, e) => { e.Action = dropped ? DragAction.Cancel : DragAction.Drop; dropped = true; };
+
+            typeof(ListView).GetMethod("OnItemDrag", BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(AssetList, new object[] { new ItemDragEventArgs(MouseButtons.Left, AssetList.Items[0]) });
+
+            var moved = new Assets();
+            moved.Where.AssetType_ID.Value = _garden;
+            moved.Query.Load();
+            Assert.Equal(3, moved.RowCount);
+            Assert.Empty(AssetList.Items);  // they have left "Tools", still the category shown
+        }
+
+        [Fact]
+        public void RepairLog_AddsEditsAndDeletesTheSelectedAssetsRepairs()
+        {
+            ApplicationModel.SelectedAssetId = _drill;
+            Find<TabControl>("_tabControl1").SelectedTab = (TabPage)Find<Control>("_repairLogControl2").Parent;
+            var toolbar = Find<ToolStrip>("_toolStripRepair");
+            ListView repairs = Find<ListView>("_listViewRepairs");
+
+            WhenShown(f => f is RepairItemForm, f =>
+            {
+                f.Controls.Find("txtProblem", true).Single().Text = "Chuck slips";
+                f.Controls.Find("txtLaborCost", true).Single().Text = "25";
+                ((Button)f.Controls.Find("buttonOk", true).Single()).PerformClick();
+            });
+            toolbar.Items["_toolStripButtonNew"].PerformClick();
+            Assert.Equal("Chuck slips", repairs.Items.Cast<ListViewItem>().Single().SubItems[1].Text);
+
+            repairs.Items[0].Selected = true;
+            WhenShown(f => f is RepairItemForm, f =>
+            {
+                f.Controls.Find("txtSolution", true).Single().Text = "New chuck";
+                ((Button)f.Controls.Find("buttonOk", true).Single()).PerformClick();
+            });
+            toolbar.Items["_toolStripButtonEdit"].PerformClick();
+            var saved = new Repairs();
+            saved.Where.Asset_ID.Value = _drill;
+            saved.Query.Load();
+            Assert.Equal(1, saved.RowCount);
+            Assert.Equal("New chuck", TelreRo.Common.Utilities.ConvertByteArrayToString(saved.Solution));
+            Assert.Equal(25f, saved.LaborCost);
+
+            repairs.Items[0].Selected = true;
+            WhenShown(f => f.Text == "Confirm delete", f =>
+                f.Controls.OfType<Button>().Single(b => b.Text.Replace("&", "") == "Yes").PerformClick());
+            toolbar.Items["_toolStripButtonDelete"].PerformClick();
+            Assert.Empty(repairs.Items);
+            Assert.False(saved.Query.Load());
+        }
+    }
+}

@@ -60,6 +60,8 @@ namespace HomeManager.Tests
             finally
             {
                 timer.Stop();
+                // Main holds the single-instance lock for the life of the process: let the next start take it.
+                ((IDisposable)typeof(ApplicationStartupSupport).GetField("appLock", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null)).Dispose();
             }
         }
 
@@ -148,7 +150,7 @@ namespace HomeManager.Tests
                 Assert.False(((ToolStripMenuItem)Item(main, "_blueToolStripMenuItem")).Checked);
 
                 string edition = null;
-                var timer = new Timer { Interval = 200 };
+                var timer = new System.Windows.Forms.Timer { Interval = 200 };
                 timer.Tick += (s, e) => { timer.Stop(); var about = Application.OpenForms.OfType<AboutForm>().Single(); edition = string.Join(" ", about.Controls.Find("labelEdition", true).Select(c => c.Text)); about.Close(); };
                 timer.Start();
                 Item(main, "_aboutHomeManagerToolStripMenuItem").PerformClick();

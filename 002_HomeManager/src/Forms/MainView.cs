@@ -508,7 +508,6 @@ namespace TelreRo.HomeManager.Forms
             // MainView
             // 
             this.AllowDrop = true;
-            this.AutoScaleBaseSize = new System.Drawing.Size(6, 16);
             this.ClientSize = new System.Drawing.Size(896, 669);
             this.Controls.Add(this._panel1);
             this.Controls.Add(this._statusStrip1);

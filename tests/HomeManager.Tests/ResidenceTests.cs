@@ -182,5 +182,31 @@ namespace HomeManager.Tests
                 form.Close();
             }
         }
+
+        [Fact]
+        public void AppraisalChart_ScalesToALargestAppraisalUnderTen()
+        {
+            AddAppraisal(new DateTime(2020, 5, 1), 5);
+            AddAppraisal(new DateTime(2023, 5, 1), 2);
+            // Closes the message box a failed chart shows (it has no caption), so that the test fails instead of waiting.
+            var timer = new Timer { Interval = 50 };
+            timer.Tick += (s, e) => Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f.Text == "")?.Close();
+            timer.Start();
+            try
+            {
+                using (var form = new ResidenceForm())
+                {
+                    form.Show();
+                    List<int> bars = BarHeights((Bitmap)Find<PictureBox>(form, "_pictureBox1").Image);
+                    Assert.Equal(2, bars.Count);
+                    Assert.InRange(bars[1] / (double)bars[0], 0.35, 0.45);
+                    form.Close();
+                }
+            }
+            finally
+            {
+                timer.Dispose();
+            }
+        }
     }
 }

@@ -51,7 +51,7 @@ namespace TelreRo.HomeManager.UserControls {
                     int maxvalue = MaxAppraisal();
                     int tempvalue = Convert.ToInt32(
                     Convert.ToInt32(Math.Round((
-                    Convert.ToDouble(maxvalue.ToString().Substring(0, 2))) /
+                    Convert.ToDouble(maxvalue.ToString().PadRight(2, '0').Substring(0, 2))) /
                     10.0,1)) * Math.Pow(10, maxvalue.ToString().Length));
                     _barGraph.GridSpacingValue = Convert.ToInt32(tempvalue * 0.01);
                     // add the bar graph values

@@ -485,8 +485,8 @@ namespace TelreRo.HomeManager.Forms
 
             var r = new XtraReportInventoryWithMultiplePictures();
 
-            r.AddGroupByField(cboGroupBy.SelectedItem.ToString()?.Trim());
-            r.AddGroupByField(comboBoxSortBy.SelectedItem.ToString()?.Trim());
+            r.AddGroupByField(cboGroupBy.SelectedItem.ToString()?.Trim().Replace("Category", "AssetType"));
+            r.AddGroupByField(comboBoxSortBy.SelectedItem.ToString()?.Replace(" ", string.Empty));
             r.AddGroupByField("AssetID");
 
             r.DataSource = ast.DefaultView;

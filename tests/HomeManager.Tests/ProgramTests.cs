@@ -163,6 +163,50 @@ namespace HomeManager.Tests
             Assert.Equal(PaletteModeManager.Office2007Black, Settings.Default.KryptonPalette);
         }
 
+        // Acts on the first open window that matches once it is shown (the modal loop of ShowDialog runs the timer).
+        private static void WhenShown(Func<Form, bool> match, Action<Form> act)
+        {
+            var timer = new Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                Form window = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && match(f));
+                if (window == null) return;
+                timer.Stop();
+                act(window);
+            };
+            timer.Start();
+        }
+
+        [Fact]
+        public void J9_ABackupToAFolderThatDoesNotExistIsRefusedAndTheDataFileStaysEmbedded()
+        {
+            NewDataFile("Backup.HDB");
+            Assert.True(EntryPoint.InitializeDatabase(null));
+            string missing = Path.Combine(_folder, "missing", "Backup.hbk");
+            string message = null;
+            bool stayedOpen = false;
+            using (var main = new MainView(false))
+            {
+                WhenShown(f => f is BackupDatabase, backup =>
+                {
+                    ((BackupDatabase)backup).BackupFilePath = missing;
+                    WhenShown(f => f.Text == "Invalid directory", box =>
+                    {
+                        message = (string)box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box);
+                        box.Close();
+                    });
+                    ((Button)backup.Controls.Find("buttonOk", true).Single()).PerformClick();
+                    stayedOpen = backup.Visible;
+                    ((Button)backup.Controls.Find("buttonCancel", true).Single()).PerformClick();
+                });
+                Item(main, "_backupToFileToolStripMenuItem").PerformClick();
+            }
+            Assert.Equal("Please enter a valid directory.", message);
+            Assert.True(stayedOpen);
+            Assert.False(Directory.Exists(Path.GetDirectoryName(missing)));
+            Assert.Equal(DatabaseType.FirebirdEmbedded, TelreRoDatabase.DbType);
+        }
+
         [Fact]
         public void J7_J8_AnotherDataFileIsOpenedAndOneThatCannotBeOpenedIsRefused()
         {

@@ -684,7 +684,6 @@ namespace TelreRo.HomeManager.Forms
         {
             CreateDefaultDirectoryIfMissing();
 
-            TelreRoDatabase.DbType = DatabaseType.FirebirdServer;
             //Show the backup options form
             var backupOptionsForm = new BackupDatabase(".hbk");
             backupOptionsForm.DefaultDirectory = Settings.Default.DefaultBackupDirectory;

@@ -427,6 +427,7 @@ namespace TelreRo.Common
       try
       {
         Application.Exit();
+        System.Environment.Exit(0); // Mono leaves the main message loop running when Exit is called from a modal dialog
       }
       catch (System.InvalidOperationException)
       {

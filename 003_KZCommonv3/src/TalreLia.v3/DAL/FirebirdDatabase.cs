@@ -182,7 +182,7 @@ namespace TelreRo.Common.DAL
             if (!toFileInfo.Directory.Exists)
                 throw new DirectoryNotFoundException();
 
-            executeGbak("-b -v -t -user " + TelreRoDatabase.DbUser + " -password " + TelreRoDatabase.DbPassword + " " + machineName + "/" + TelreRoDatabase.DbPort + ":" + databaseName + " \"" + toFileName, true, true);
+            executeGbak("-b -v -t -user " + TelreRoDatabase.DbUser + " -password " + TelreRoDatabase.DbPassword + " " + machineName + "/" + TelreRoDatabase.DbPort + ":" + databaseName + " \"" + toFileName + "\"", true, true);
         }
         
         /// <summary>
@@ -321,8 +321,8 @@ namespace TelreRo.Common.DAL
             
             try
             {
-                string tempRestoreFile = new FileInfo(toFileName).DirectoryName + "\\TempDatabase.db";
-                string tempBackupFile = new FileInfo(toFileName).DirectoryName + "\\TempBackup.bak";
+                string tempRestoreFile = new FileInfo(toFileName).DirectoryName + Path.DirectorySeparatorChar + "TempDatabase.db";
+                string tempBackupFile = new FileInfo(toFileName).DirectoryName + Path.DirectorySeparatorChar + "TempBackup.bak";
 
                 // backup what we have currently..                
                 if (BackupStarted != null) BackupStarted(null, null);

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -175,6 +176,40 @@ namespace HomeManager.Tests
                 act(window);
             };
             timer.Start();
+        }
+
+        [Fact]
+        public void J9_J10_ABackupMadeFromTheFileMenuBringsTheDataBackWhenRestored()
+        {
+            // The code starts <StartupPath>\gbak.exe: the build links it beside HomeManager.exe; under the test host the
+            // startup folder is the host's own, so it is linked there the same way.
+            string gbak = Path.Combine(Application.StartupPath, "gbak.exe");
+            if (!File.Exists(gbak)) Process.Start("ln", "-s /usr/bin/gbak \"" + gbak + "\"").WaitForExit();
+            NewDataFile("Home.HDB");
+            Assert.True(EntryPoint.InitializeDatabase(null));
+            var sofa = new TelreRo.HomeManager.BLL.Assets();
+            sofa.AddNew();
+            sofa.Description = "Sofa";
+            sofa.Save();
+            string backup = Path.Combine(_folder, "Home.hbk");
+
+            using (var main = new MainView(false))
+            {
+                WhenShown(f => f is BackupDatabase, form =>
+                {
+                    ((BackupDatabase)form).BackupFilePath = backup;
+                    WhenShown(f => f.GetType().Name == "MessageBoxForm", done => done.Close());
+                    ((Button)form.Controls.Find("buttonOk", true).Single()).PerformClick();
+                });
+                Item(main, "_backupToFileToolStripMenuItem").PerformClick();
+            }
+            Assert.True(File.Exists(backup));
+            ApplicationModel.DeleteAsset(sofa.AssetID);
+
+            // As RestoreDatabase's worker restores an embedded data file.
+            Assert.True(FirebirdDatabase.RestoreViaGbak(backup, TelreRoDatabase.DatabasePath));
+
+            Assert.True(new TelreRo.HomeManager.BLL.Assets().LoadByPrimaryKey(sofa.AssetID));
         }
 
         [Fact]

@@ -42,6 +42,7 @@ namespace TelreRo.Common.Forms
         /// </summary>
 	    public KZMessageForm()
 	    {
+	        InitializeComponent();
 	        DialogType = KZDialogType.CriticalWarning;
 	    }
 

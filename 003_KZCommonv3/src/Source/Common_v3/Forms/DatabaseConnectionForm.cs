@@ -524,7 +524,8 @@ namespace TelreRo.Common.Forms
                     {
                         UserID = DefaultDbUserName,
                         Charset = "UTF8",
-                        Dialect = 3
+                        Dialect = 3,
+                        Pooling = false  // FirebirdClient's pool clean-up deadlocks with ClearAllPools under Mono
                     };
 
             if (DatabaseType == DatabaseType.FirebirdEmbedded)

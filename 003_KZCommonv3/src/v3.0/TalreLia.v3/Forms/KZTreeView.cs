@@ -118,7 +118,7 @@ namespace TelreRo.Common.Forms
                 newSelectedNode = DestinationNode;
             }
 
-            if (e.Data.GetFormats().Length > 1 && e.Data.GetFormats()[1] == "System.Windows.Forms.TreeNode")
+            if (e.Data.GetDataPresent("System.Windows.Forms.TreeNode"))
             {
                 if (DestinationNode != null && this.TreeViewNodeDropped != null && !(DestinationNode == DraggingNode))
                 {
@@ -178,6 +178,7 @@ namespace TelreRo.Common.Forms
 
         private void toolStripMenuItemRename_Click(object sender, EventArgs e)
         {
+            this.cancelEdit = false;
             this.SelectedNode.BeginEdit();
         }
 

@@ -35,14 +35,14 @@ namespace TelreRo.Common.DAL
                 this.SourceData.DefaultView.RowFilter = this.ExportTemplate.ROWFILTER;
             }
             this.RemoveColumns();
-            foreach (DataColumn column in this.SourceData.Columns.Cast<DataColumn>().ToList())
+            foreach (DataColumn column in this.SourceData.Columns.Cast<DataColumn>().OrderBy(c => this.GetExportColumnNumber(c.ColumnName)).ToList())
             {
+                var columnNumber = this.GetExportColumnNumber(column.ColumnName);
                 var exportColumnName = this.GetExportColumnName(column.ColumnName);
                 if (exportColumnName != "MISSING")
                 {
                     column.ColumnName = exportColumnName;
                 }
-                var columnNumber = this.GetExportColumnNumber(column.ColumnName);
                 if (columnNumber != -1)
                 {
                     column.SetOrdinal(columnNumber);

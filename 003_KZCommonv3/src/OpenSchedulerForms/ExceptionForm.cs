@@ -26,14 +26,14 @@ namespace TelreRo.Common.Forms
 		{
 			InitializeComponent();
 			_exception = ex;
-			this.PostExceptionUrl = "https://www.reports.example/exception/report.aspx";
+			this.PostExceptionUrl = VendorService.Url("https://www.reports.example/exception/report.aspx");
 		}
 		
 		public ExceptionForm(ThreadExceptionEventArgs exArgs)
 		{
 			InitializeComponent();
 			_exception = exArgs.Exception;
-			this.PostExceptionUrl = "https://www.reports.example/exception/report.aspx";
+			this.PostExceptionUrl = VendorService.Url("https://www.reports.example/exception/report.aspx");
 		}
 
 		/// <summary>

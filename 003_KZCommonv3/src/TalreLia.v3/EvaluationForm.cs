@@ -19,7 +19,7 @@ namespace TelreRo.Common.Forms
         public EvaluationForm()
         {
             InitializeComponent();
-            PostToUrl = "https://www.vendor.example/exception/report.aspx";
+            PostToUrl = VendorService.Url("https://www.vendor.example/exception/report.aspx");
             Application.Idle += new EventHandler(Application_Idle);
             labelMessage.Text = "Have Questions or Other Feedback?" + System.Environment.NewLine +
                                 "We value your feedback as we strive to continuously improve this software. Please use this form to send us questions, report a problem, submit an enhancement request, or provide any other feedback you may have about this software.";

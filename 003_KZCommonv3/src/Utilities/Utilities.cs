@@ -427,6 +427,8 @@ namespace TelreRo.Common
       try
       {
         Application.Exit();
+        // Under Mono an Exit from inside a dialog ends only the dialog's loop and the program stays running unseen.
+        System.Environment.Exit(0);
       }
       catch (System.InvalidOperationException)
       {
@@ -436,7 +438,7 @@ namespace TelreRo.Common
     public static void OpenHelp(string HelpFilePath, string TopicName)
     {
       string c = Application.StartupPath + "\\hh.exe";
-      string p = HelpFilePath + @"::/" + TopicName;
+      string p = "\"" + HelpFilePath + @"::/" + TopicName + "\"";
       System.Diagnostics.Process myProcess = System.Diagnostics.Process.Start(c, p);
     }
 

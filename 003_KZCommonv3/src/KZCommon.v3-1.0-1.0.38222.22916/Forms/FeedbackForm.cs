@@ -30,7 +30,7 @@ namespace TelreRo.Common.Forms
 			labelMessage.Text  = "Questions?, Problem?, Other Feedback?" + System.Environment.NewLine;
 			labelMessage.Text += "We value your feedback as we strive to continuously improve this software. Please use this form to send us questions, report a problem, submit an enhancement request, or provide any other feedback you may have about this software.";
 			comboBoxCategory.SelectedIndex = 0;
-			PostToUrl = @"https://feedback.example/exception/report.aspx";
+			PostToUrl = VendorService.Url(@"https://feedback.example/exception/report.aspx");
 		}
 		private void FeedbackForm_Shown(object sender, EventArgs e)
 		{

@@ -12,7 +12,11 @@ namespace TelreRo.Common
         {
             try
             {
-                Process.Start(new ProcessStartInfo(url) { UseShellExecute = true });
+                // Mono's shell start finds xdg-open but does not run it: there the address goes to xdg-open itself.
+                if (System.Environment.OSVersion.Platform == System.PlatformID.Unix)
+                    Process.Start("xdg-open", "\"" + url + "\"");
+                else
+                    Process.Start(new ProcessStartInfo(url) { UseShellExecute = true });
             }
             catch (Win32Exception ex)
             {

@@ -19,8 +19,8 @@ namespace TelreRo.Common.Forms
             multiUserProduct = productId == 9 ||
                 productId == 11 ||
                 productId == 13;
-            CheckForUpdateUrl = "https://www.vendor.example/products/CheckForUpdate.aspx";
-            DownloadUrl = "https://www.vendor.example/products/download.aspx";
+            CheckForUpdateUrl = VendorService.Url("https://www.vendor.example/products/CheckForUpdate.aspx");
+            DownloadUrl = VendorService.Url("https://www.vendor.example/products/download.aspx");
         }
         public event EventHandler BackupClicked;
         private int productid;

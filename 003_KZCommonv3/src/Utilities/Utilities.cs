@@ -437,7 +437,7 @@ namespace TelreRo.Common
     public static void OpenHelp(string HelpFilePath, string TopicName)
     {
       string c = Application.StartupPath + "\\hh.exe";
-      string p = HelpFilePath + @"::/" + TopicName;
+      string p = "\"" + HelpFilePath + @"::/" + TopicName + "\"";
       System.Diagnostics.Process myProcess = System.Diagnostics.Process.Start(c, p);
     }
 

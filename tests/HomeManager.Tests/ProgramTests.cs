@@ -179,6 +179,24 @@ namespace HomeManager.Tests
         }
 
         [Fact]
+        public void J17_TheToolbarsHelpOpensTheUserGuidesTopicInTheHelpViewer()
+        {
+            // The code starts <StartupPath>\hh.exe: the build puts the viewer's stand-in beside HomeManager.exe; under the
+            // test host the startup folder is the host's own, so it is linked there from the test's folder.
+            string viewer = Path.Combine(Application.StartupPath, "hh.exe");
+            if (!File.Exists(viewer)) Process.Start("ln", "-s \"" + Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "hh.exe") + "\" \"" + viewer + "\"").WaitForExit();
+            string log = Path.Combine(Path.GetTempPath(), "hh.log");
+            File.Delete(log);
+
+            MainView.OpenMainHelp(string.Empty);
+
+            for (int i = 0; i < 100 && !File.Exists(log); i++) System.Threading.Thread.Sleep(100);
+            string request = File.ReadAllText(log);
+            Process.GetProcessById(int.Parse(request.Substring(request.IndexOf('[') + 1).Split(']')[0])).Kill();
+            Assert.Contains("HomeManagerUserGuide.chm topic: Welcome.htm", request);
+        }
+
+        [Fact]
         public void J9_J10_ABackupMadeFromTheFileMenuBringsTheDataBackWhenRestored()
         {
             // The code starts <StartupPath>\gbak.exe: the build links it beside HomeManager.exe; under the test host the

@@ -753,7 +753,6 @@ namespace TelreRo.HomeManager.Forms
             // InventoryForm
             // 
             this.AllowDrop = true;
-            this.AutoScaleBaseSize = new System.Drawing.Size(6, 16);
             this.BackColor = System.Drawing.SystemColors.Control;
             this.ClientSize = new System.Drawing.Size(899, 615);
             this.ControlBox = false;
@@ -1037,6 +1036,7 @@ namespace TelreRo.HomeManager.Forms
                     }
 
                     asset.Save();
+                    if (asset.AssetID == ApplicationModel.SelectedAssetId) ApplicationModel.SelectedAssetId = asset.AssetID;  //--the tabs show the new category/location
                 }
             }
             int id = ApplicationModel.SelectedFilterValue;
@@ -1105,6 +1105,7 @@ namespace TelreRo.HomeManager.Forms
             ApplicationModel.InventoryForm.inventoryGeneral.txtDescription.Focus();
 
             ApplicationModel.InventoryForm.inventoryGeneral.formmode = "New";
+            ApplicationModel.SelectedAssetId = 0;
             ApplicationModel.ClearForm();
         }
 

@@ -10,7 +10,7 @@ using Xunit;
 namespace HomeManager.Tests
 {
     // The Inventory view's asset list, search box and repair log, as InventoryForm joins them, on a real data file.
-    public class InventoryViewTests : IDisposable
+    public partial class InventoryViewTests : IDisposable
     {
         private readonly TestDatabase _db = new TestDatabase();
         private readonly int _tools, _garden, _shed, _garage, _drill, _saw;
@@ -127,20 +127,25 @@ namespace HomeManager.Tests
             Assert.Equal("Stanley", _form.inventoryGeneral.txtBrand.Text);
         }
 
+        // Drags the assets selected in the list and lets the mouse button go over the filter item of that name (once).
+        private void DragSelectedAssetsOnto(string name)
+        {
+            ListView filter = Find<ListView>("_lstFilter");
+            ListViewItem target = FilterItem(name);
+            Cursor.Position = filter.PointToScreen(new System.Drawing.Point(target.Bounds.Right - 20, target.Bounds.Top + 5));
+            bool dropped = false;
+            AssetList.QueryContinueDrag += (s, e) => { e.Action = dropped ? DragAction.Cancel : DragAction.Drop; dropped = true; };
+
+            typeof(ListView).GetMethod("OnItemDrag", BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(AssetList, new object[] { new ItemDragEventArgs(MouseButtons.Left, AssetList.SelectedItems[0]) });
+        }
+
         [Fact]
         public void DraggingAssetsOntoACategory_MovesThemThere()
         {
             PickFilter("Category", "Tools");
             foreach (ListViewItem item in AssetList.Items) item.Selected = true;
-            ListView filter = Find<ListView>("_lstFilter");
-            ListViewItem garden = FilterItem("Garden");
-            Cursor.Position = filter.PointToScreen(new System.Drawing.Point(garden.Bounds.Right - 20, garden.Bounds.Top + 5));
-            // The user lets the mouse button go over "Garden" (once).
-            bool dropped = false;
-            AssetList.QueryContinueDrag += (s, e) => { e.Action = dropped ? DragAction.Cancel : DragAction.Drop; dropped = true; };
-
-            typeof(ListView).GetMethod("OnItemDrag", BindingFlags.NonPublic | BindingFlags.Instance)
-                .Invoke(AssetList, new object[] { new ItemDragEventArgs(MouseButtons.Left, AssetList.Items[0]) });
+            DragSelectedAssetsOnto("Garden");
 
             var moved = new Assets();
             moved.Where.AssetType_ID.Value = _garden;

@@ -345,7 +345,7 @@ namespace TelreRo.HomeManager
         public static void DeleteAsset(int assetId)
         {
             Assets t = new Assets();
-            t.LoadByPrimaryKey(assetId);
+            if (!t.LoadByPrimaryKey(assetId)) return;
 
             t.MarkAsDeleted();
             t.Save();

@@ -635,6 +635,7 @@ namespace TelreRo.HomeManager.UserControls
 		private void LoadDropDown(System.Windows.Forms.ComboBox dropDownName, MyGeneration.dOOdads.BusinessEntity lookupValues)
 		{
 			dropDownName.BeginUpdate();
+			object selection = dropDownName.SelectedItem;
 			dropDownName.Items.Clear();
 			if (lookupValues.RowCount > 0)
 			{
@@ -650,6 +651,7 @@ namespace TelreRo.HomeManager.UserControls
 			if (dropDownName.Items.Count > 0)
 			{
 				dropDownName.SelectedItem = dropDownName.Items[0];
+				if (selection != null && dropDownName.Items.Contains(selection)) dropDownName.SelectedItem = selection;  //--keep the choice the user made
 			}
 
 			dropDownName.EndUpdate();
@@ -748,6 +750,7 @@ namespace TelreRo.HomeManager.UserControls
 		private void Newitem()
 		{
 			formmode = "New";
+			ApplicationModel.SelectedAssetId = 0;
 			ApplicationModel.ClearForm();
 			txtDescription.Focus();
 		}
@@ -823,6 +826,7 @@ namespace TelreRo.HomeManager.UserControls
 			if (D == System.Windows.Forms.DialogResult.Yes)
 			{
 				ApplicationModel.DeleteAsset(ApplicationModel.SelectedAssetId);
+				Newitem();
 			}
 		}
 	}

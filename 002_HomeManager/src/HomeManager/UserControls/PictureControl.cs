@@ -290,7 +290,7 @@ namespace TelreRo.HomeManager.UserControls
                 {
                     Image AssetImage = new Bitmap(new MemoryStream(_pictures.PictureFile));
                     AssetImage.NormalizeOrientation();
-                    _pictureBox2.Image = AssetImage;
+                    _pictureBox2.Image = new Bitmap(AssetImage); //--a 32-bit copy: Mono's (double-buffered) PictureBox draws no 24-bit JPEG bitmap
                     SizePictureBox();
                 }
 

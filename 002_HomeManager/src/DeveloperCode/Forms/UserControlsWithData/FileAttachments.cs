@@ -450,6 +450,7 @@ namespace TelreRo.HomeManager.UserControls
                     BLL.FileAttachments.DeleteFile(Convert.ToInt32(removeFileId));
                 }
             }
+            _removedFiles.Clear();
 
             // only set flag from parent when necessary to reduce I/O traffic
             if (reloadGrid)

@@ -61,6 +61,22 @@ namespace HomeManager.Tests
             return path;
         }
 
+        // What the desktop was handed to open: an xdg-open of the test's own, first on the PATH, records its argument.
+        private static string[] OpenedByTheDesktop()
+        {
+            string folder = Path.GetDirectoryName(TelreRo.Common.DAL.TelreRoDatabase.DatabasePath);
+            string record = Path.Combine(folder, "opened.txt");
+            if (!File.Exists(Path.Combine(folder, "xdg-open")))
+            {
+                File.WriteAllText(Path.Combine(folder, "xdg-open"), "#!/bin/sh\necho \"$1\" >> \"" + record + "\"\n");
+                System.Diagnostics.Process.Start("chmod", "+x \"" + Path.Combine(folder, "xdg-open") + "\"").WaitForExit();
+                Environment.SetEnvironmentVariable("PATH", folder + ":" + Environment.GetEnvironmentVariable("PATH"));
+                return new string[0];
+            }
+            for (int i = 0; i < 50 && !File.Exists(record); i++) System.Threading.Thread.Sleep(100);
+            return File.ReadAllLines(record);
+        }
+
         [Fact]
         public void GeneralTab_LabelsKeepTheirHeight_SoMonoDrawsTheirText()
         {
@@ -233,8 +249,10 @@ namespace HomeManager.Tests
             ListViewItem manual = files.Items.Cast<ListViewItem>().Single(i => i.SubItems[2].Text == "manual.txt");
             int manualId = int.Parse(manual.SubItems[1].Text);
             manual.Selected = true;
+            OpenedByTheDesktop();
             Press("toolStripFileAttachment", "openToolStripButton");  // written to a temp file and handed to the desktop
             string opened = Path.Combine(Path.GetTempPath(), "HMTEMP1", "tmp" + manualId, "manual.txt");
+            Assert.Equal(new[] { opened }, OpenedByTheDesktop());
             Assert.Equal("v1", File.ReadAllText(opened));
             File.WriteAllText(opened, "v2");  // the user edits and saves it
             File.SetLastWriteTime(opened, DateTime.Now.AddMinutes(1));
@@ -297,6 +315,9 @@ namespace HomeManager.Tests
 
             toolbar.Items["_toolBarButtonPreviousPicture"].PerformClick();
             Assert.Equal("1 of 2", toolbar.Items["_toolStripLabelPictureCounter"].Text);
+            OpenedByTheDesktop();
+            Raise(Find<PictureBox>("_pictureBox2"), "OnMouseUp", new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0));  // full size
+            Assert.Equal(new[] { Path.GetTempPath() + "HomeManagerPicture.jpg" }, OpenedByTheDesktop());
             toolbar.Items["_toolBarButtonDelete"].PerformClick();
             var left = new AssetPictures();
             left.Where.Asset_ID.Value = _saw;
@@ -311,9 +332,9 @@ namespace HomeManager.Tests
             PickFilter("Category", "Tools");
             Select("Saw");
             _form.txtManufacturerWebsite.Text = "http://www.stanley.example/";
+            OpenedByTheDesktop();
             Raise(Find<PictureBox>("_pictureBoxWebsite"), "OnClick", EventArgs.Empty);
-            // Debian's Mono 6.8 opens no web address through the shell: DefaultBrowser logs that it could not.
-            Assert.Contains("Unable to open http://www.stanley.example/", File.ReadAllLines(TelreRo.Common.ExceptionLogger.LogFilePath).Last());
+            Assert.Equal(new[] { "http://www.stanley.example/" }, OpenedByTheDesktop());
         }
 
         [Fact]

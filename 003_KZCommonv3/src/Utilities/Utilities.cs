@@ -388,7 +388,7 @@ namespace TelreRo.Common
       startInfo.ErrorDialog = true;
       try
       {
-        Process.Start(startInfo);
+        DefaultBrowser.Open(startInfo.FileName); // the desktop's program for the file (Mono starts none through the shell)
       }
       catch (System.ComponentModel.Win32Exception)
       {

@@ -329,7 +329,7 @@ namespace TelreRo.HomeManager.UserControls
                 processStartInfo.FileName = filename;
                 try
                 {
-                    Process.Start(processStartInfo);
+                    TelreRo.Common.DefaultBrowser.Open(processStartInfo.FileName); // Mono starts no program through the shell
                 }
                 catch (System.ComponentModel.Win32Exception)
                 {

@@ -4,7 +4,7 @@ using System.Diagnostics;
 namespace TelreRo.Common
 {
     /// <summary>
-    /// Opens a web address with the desktop's default browser (the shell, xdg-open under Mono on Linux).
+    /// Opens a web address, or a file, with the desktop's program for it (the shell; xdg-open under Mono on Linux).
     /// </summary>
     public static class DefaultBrowser
     {
@@ -12,7 +12,7 @@ namespace TelreRo.Common
         {
             try
             {
-                // Mono's shell start finds xdg-open but does not run it: there the address goes to xdg-open itself.
+                // Mono's shell start finds xdg-open but does not run it: there the address or file goes to xdg-open itself.
                 if (System.Environment.OSVersion.Platform == System.PlatformID.Unix)
                     Process.Start("xdg-open", "\"" + url + "\"");
                 else
@@ -20,7 +20,7 @@ namespace TelreRo.Common
             }
             catch (Win32Exception ex)
             {
-                // No program on this desktop opens web addresses: the program goes on.
+                // No program on this desktop opens it: the program goes on.
                 ExceptionLogger.Log("Unable to open " + url + ": " + ex.Message);
             }
         }

@@ -859,6 +859,7 @@ namespace TelreRo.HomeManager.Forms
 
         void Configuration_DataSourceChanged(object sender, EventArgs e)
         {
+            Newitem();
             ApplicationModel.FilterType = Settings.Default.InventoryFilter;
             ApplicationModel_FilterTypeChanged(null, null);
         }

@@ -338,6 +338,20 @@ namespace HomeManager.Tests
         }
 
         [Fact]
+        public void AnotherDataFileOpened_LeavesNoAssetOfTheFirstInTheTabs()
+        {
+            PickFilter("Category", "Tools");
+            Select("Drill");
+            Assert.Equal("Drill", _form.inventoryGeneral.txtDescription.Text);
+            using (new TestDatabase())
+            {
+                ApplicationModel.DatabasePath = TelreRo.Common.DAL.TelreRoDatabase.DatabasePath;  // File > Open
+                Assert.Equal(0, ApplicationModel.SelectedAssetId);
+                Assert.Equal("", _form.inventoryGeneral.txtDescription.Text);
+            }
+        }
+
+        [Fact]
         public void PriceFields_TakeNumbersOnly()
         {
             TextBox price = _form.inventoryGeneral.currPurchasePrice;

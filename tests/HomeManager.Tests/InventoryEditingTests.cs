@@ -29,8 +29,10 @@ namespace HomeManager.Tests
             new DragEventArgs(new DataObject(DataFormats.FileDrop, files), 0, 0, 0, DragDropEffects.Copy, DragDropEffects.Copy);
 
         // Presses the button of the next message box (or dialog) of that caption.
-        private static void Answer(string caption, string button) => WhenShown(f => f.Text == caption && f.Visible,
-            f => Descendants(f).OfType<Button>().First(b => b.Text.Replace("&", "") == button).PerformClick());
+        private static void Answer(string caption, string button) => WhenShown(f => f.Text == caption && f.Visible && Button(f, button) != null,
+            f => Button(f, button).PerformClick());
+
+        private static Button Button(Form form, string text) => Descendants(form).OfType<Button>().FirstOrDefault(b => b.Text.Replace("&", "") == text);
 
         private static System.Collections.Generic.IEnumerable<Control> Descendants(Control parent) =>
             parent.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(Descendants(c)));

@@ -28,20 +28,17 @@ namespace HomeManager.Tests
         [Fact]
         public void Assets_LoadAsView_GivesLookupNamesAndNotesAsText()
         {
-            var category = new AssetTypes();
-            category.AddNew();
-            category.Description = "Tools";
-            category.Save();
+            int category = TestDatabase.AddCategory("Tools");
             var asset = new Assets();
             asset.AddNew();
             asset.Description = "Drill";
-            asset.AssetType_ID = category.AssetTypeID;
+            asset.AssetType_ID = category;
             asset.Notes = TelreRo.Common.Utilities.ConvertStringToByteArray("Bought with two batteries");
             asset.Save();
 
             var view = new Assets();
             view.LoadAsView();
-            view.Filter = "AssetType_ID = '" + category.AssetTypeID + "'";
+            view.Filter = "AssetType_ID = '" + category + "'";
             view.ConvertNotesFromBlobsToStrings();
 
             Assert.Equal(1, view.RowCount);

@@ -3,26 +3,18 @@ using System.IO;
 using MyGeneration.dOOdads;
 using TelreRo.Common.BLL;
 using TelreRo.Common.DAL;
+using TelreRo.HomeManager.BLL;
 using TelreRo.HomeManager.DAL;
 using Xunit;
 
 namespace HomeManager.Tests
 {
-    // The generated classes through the dOOdads stand-in on a database made by the schema scripts.
+    // The generated classes, through the BLL classes that derive from them, on the dOOdads stand-in and a database made by the schema scripts.
     public class DataLayerTests : IDisposable
     {
         private readonly TestDatabase _db = new TestDatabase();
 
         public void Dispose() => _db.Dispose();
-
-        // Test-local concrete entities (Home Manager's BLL classes come later).
-        private class SchemaVersions : _SchemaVersion { public SchemaVersions() { ConnectionString = TelreRoDatabase.ConnectionString; } }
-        private class AssetTypes : _tblAssetTypes { public AssetTypes() { ConnectionString = TelreRoDatabase.ConnectionString; } }
-        private class Locations : _tblLocation { public Locations() { ConnectionString = TelreRoDatabase.ConnectionString; } }
-        private class Assets : _tblAssets { public Assets() { ConnectionString = TelreRoDatabase.ConnectionString; } }
-        private class Appraisals : _tblAppraisals { public Appraisals() { ConnectionString = TelreRoDatabase.ConnectionString; } }
-        private class Files : TelreRo.HomeManager.DAL._FileAttachments { public Files() { ConnectionString = TelreRoDatabase.ConnectionString; } }
-        private class AllAssetData : _ALLASSETDATAVIEW { public AllAssetData() { ConnectionString = TelreRoDatabase.ConnectionString; } }
 
         [Fact]
         public void CreateAndUpdateFromScript_MakeSchemaVersion2Database()
@@ -30,7 +22,7 @@ namespace HomeManager.Tests
             Assert.True(File.Exists(TelreRoDatabase.DatabasePath));
             Assert.True(TelreRoDatabase.DoesTableExist("tblAssets", TelreRoDatabase.ConnectionString));
 
-            var version = new SchemaVersions();
+            var version = new SchemaVersion();
             Assert.True(version.LoadAll());
             Assert.Equal(2, version.SchemaVersion);
 
@@ -89,7 +81,7 @@ namespace HomeManager.Tests
         [Fact]
         public void QueryLoad_SelectsColumnsWhereAllParametersMatch()
         {
-            var files = new Files();
+            var files = new TelreRo.HomeManager.BLL.FileAttachments();
             foreach (var (record, isPicture, name) in new[] { (7, 0, "a.txt"), (7, 1, "b.jpg"), (8, 0, "c.txt") })
             {
                 files.AddNew();
@@ -101,7 +93,7 @@ namespace HomeManager.Tests
             files.Save();
 
             // as the attachments control asks (the first parameter's conjunction is set and must not reach the SQL)
-            var query = new Files();
+            var query = new TelreRo.HomeManager.BLL.FileAttachments();
             query.Query.AddResultColumn("FileAttachmentID");
             query.Query.AddResultColumn("FileName");
             query.Where.Record_ID.Value = 7;
@@ -167,7 +159,7 @@ namespace HomeManager.Tests
             asset.Condition_ID = 3;  // seeded "Good"
             asset.Save();
 
-            var view = new AllAssetData();
+            var view = new AllAssetDataView();
             view.Where.ASSETTYPE_ID.Value = type.AssetTypeID;
             Assert.True(view.Query.Load());
             Assert.Equal(asset.AssetID, view.AssetID);

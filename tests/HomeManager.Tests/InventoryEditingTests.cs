@@ -9,6 +9,7 @@ using TelreRo.HomeManager;
 using TelreRo.HomeManager.BLL;
 using TelreRo.HomeManager.Forms;
 using Xunit;
+using static HomeManager.Tests.Ui;
 
 namespace HomeManager.Tests
 {
@@ -29,13 +30,8 @@ namespace HomeManager.Tests
             new DragEventArgs(new DataObject(DataFormats.FileDrop, files), 0, 0, 0, DragDropEffects.Copy, DragDropEffects.Copy);
 
         // Presses the button of the next message box (or dialog) of that caption.
-        private static void Answer(string caption, string button) => WhenShown(f => f.Text == caption && f.Visible && Button(f, button) != null,
+        private static void Answer(string caption, string button) => WhenShown(f => f.Text == caption && Button(f, button) != null,
             f => Button(f, button).PerformClick());
-
-        private static Button Button(Form form, string text) => Descendants(form).OfType<Button>().FirstOrDefault(b => b.Text.Replace("&", "") == text);
-
-        private static System.Collections.Generic.IEnumerable<Control> Descendants(Control parent) =>
-            parent.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(Descendants(c)));
 
         private static void Type(Func<Form, bool> dialog, string text) => WhenShown(dialog, box =>
         {
@@ -288,7 +284,7 @@ namespace HomeManager.Tests
 
             using (new TestDatabase())  // the user opens another data file; its ids start at 1 again
             {
-                int tools = AddCategory("Tools"), shed = AddLocation("Shed");
+                int tools = TestDatabase.AddCategory("Tools"), shed = TestDatabase.AddLocation("Shed");
                 ApplicationModel.SelectedAssetId = AddAsset("Lamp", "", "", tools, shed);
                 Raise(_form.FileAttachmentControl, "OnDragDrop", DropOf(NewFile("c.txt", "c"), NewFile("d.txt", "d")));
                 var kept = new FileAttachments();

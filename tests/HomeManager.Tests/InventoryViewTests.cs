@@ -6,6 +6,7 @@ using TelreRo.HomeManager;
 using TelreRo.HomeManager.BLL;
 using TelreRo.HomeManager.Forms;
 using Xunit;
+using static HomeManager.Tests.Ui;
 
 namespace HomeManager.Tests
 {
@@ -18,10 +19,10 @@ namespace HomeManager.Tests
 
         public InventoryViewTests()
         {
-            _tools = AddCategory("Tools");
-            _garden = AddCategory("Garden");
-            _shed = AddLocation("Shed");
-            _garage = AddLocation("Garage");
+            _tools = TestDatabase.AddCategory("Tools");
+            _garden = TestDatabase.AddCategory("Garden");
+            _shed = TestDatabase.AddLocation("Shed");
+            _garage = TestDatabase.AddLocation("Garage");
             _drill = AddAsset("Drill", "Bosch", "PSB-500", _tools, _garage);
             _saw = AddAsset("Saw", "Stanley", "FatMax", _tools, _shed);
             AddAsset("Rake", "Fiskars", "QuikFit", _garden, _shed);
@@ -33,24 +34,6 @@ namespace HomeManager.Tests
         {
             _form.Dispose();
             _db.Dispose();
-        }
-
-        private static int AddCategory(string name)
-        {
-            var category = new AssetTypes();
-            category.AddNew();
-            category.Description = name;
-            category.Save();
-            return category.AssetTypeID;
-        }
-
-        private static int AddLocation(string name)
-        {
-            var location = new Locations();
-            location.AddNew();
-            location.Description = name;
-            location.Save();
-            return location.LocationID;
         }
 
         private static int AddAsset(string description, string brand, string model, int category, int location)
@@ -66,10 +49,7 @@ namespace HomeManager.Tests
             return asset.AssetID;
         }
 
-        private T Find<T>(string name) where T : Control
-        {
-            return (T)_form.Controls.Find(name, true).Single();
-        }
+        private T Find<T>(string name) where T : Control => Ui.Find<T>(_form, name);
 
         private ListView AssetList => Find<ListView>("_listViewAssets");
 
@@ -82,20 +62,6 @@ namespace HomeManager.Tests
             Find<ComboBox>("_cboFilter").SelectedItem = filterType;
             Find<ListView>("_lstFilter").SelectedItems.Clear();
             FilterItem(name).Selected = true;
-        }
-
-        // Runs the action on the first open form that matches, once it is shown (for modal dialogs).
-        private static void WhenShown(Func<Form, bool> match, Action<Form> action)
-        {
-            var timer = new Timer { Interval = 50 };
-            timer.Tick += (s, e) =>
-            {
-                Form form = Application.OpenForms.Cast<Form>().FirstOrDefault(match);
-                if (form == null) return;
-                timer.Stop();
-                action(form);
-            };
-            timer.Start();
         }
 
         [Fact]

@@ -16,6 +16,7 @@ using TelreRo.Common.DAL;
 using TelreRo.Common.Forms;
 using TelreRo.Common.Forms.Controls;
 using Xunit;
+using static HomeManager.Tests.Ui;
 using Timer = System.Windows.Forms.Timer;
 
 namespace HomeManager.Tests
@@ -24,25 +25,6 @@ namespace HomeManager.Tests
     // code sets out, on a real data file.
     public class LibraryCallsTests
     {
-        // Runs the action on the first open form that matches, once it is shown (for modal dialogs).
-        private static void WhenShown(Func<Form, bool> match, Action<Form> action)
-        {
-            var timer = new Timer { Interval = 50 };
-            timer.Tick += (s, e) =>
-            {
-                Form form = Application.OpenForms.Cast<Form>().FirstOrDefault(match);
-                if (form == null) return;
-                timer.Stop();
-                action(form);
-            };
-            timer.Start();
-        }
-
-        private static T Find<T>(Control parent, string name) where T : Control
-        {
-            return (T)parent.Controls.Find(name, true).Single();
-        }
-
         private static void Click(Control parent, string button)
         {
             Find<Button>(parent, button).PerformClick();

@@ -12,6 +12,7 @@ using TelreRo.HomeManager;
 using TelreRo.HomeManager.Forms;
 using TelreRo.HomeManager.Properties;
 using Xunit;
+using static HomeManager.Tests.Ui;
 
 namespace HomeManager.Tests
 {
@@ -162,20 +163,6 @@ namespace HomeManager.Tests
             Settings.Default.Reload();
             Assert.Equal("Reports", Settings.Default.MainWindowSelectedForm);
             Assert.Equal(PaletteModeManager.Office2007Black, Settings.Default.KryptonPalette);
-        }
-
-        // Acts on the first open window that matches once it is shown (the modal loop of ShowDialog runs the timer).
-        private static void WhenShown(Func<Form, bool> match, Action<Form> act)
-        {
-            var timer = new Timer { Interval = 50 };
-            timer.Tick += (s, e) =>
-            {
-                Form window = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && match(f));
-                if (window == null) return;
-                timer.Stop();
-                act(window);
-            };
-            timer.Start();
         }
 
         [Fact]

@@ -23,8 +23,8 @@ namespace HomeManager.Tests
 
         public ReportsTests()
         {
-            int tools = AddCategory("Tools"), electronics = AddCategory("Electronics");
-            int garage = AddLocation("Garage"), livingRoom = AddLocation("Living Room");
+            int tools = TestDatabase.AddCategory("Tools"), electronics = TestDatabase.AddCategory("Electronics");
+            int garage = TestDatabase.AddLocation("Garage"), livingRoom = TestDatabase.AddLocation("Living Room");
             const int inUse = 1, inStorage = 2;  // the schema's first two status values
             AddAsset("Drill", tools, garage, inUse, 80, 120, "Cordless", 40, 50);
             AddAsset("Saw", tools, garage, inStorage, 30, 45, "Hand saw", 60);
@@ -38,24 +38,6 @@ namespace HomeManager.Tests
         {
             _form.Dispose();
             _db.Dispose();
-        }
-
-        private static int AddCategory(string name)
-        {
-            var category = new AssetTypes();
-            category.AddNew();
-            category.Description = name;
-            category.Save();
-            return category.AssetTypeID;
-        }
-
-        private static int AddLocation(string name)
-        {
-            var location = new Locations();
-            location.AddNew();
-            location.Description = name;
-            location.Save();
-            return location.LocationID;
         }
 
         // An asset with a picture of each given width (in the order added).

@@ -7,6 +7,7 @@ using TelreRo.HomeManager.BLL;
 using TelreRo.HomeManager.Forms;
 using TelreRo.HomeManager.UserControls;
 using Xunit;
+using static HomeManager.Tests.Ui;
 
 namespace HomeManager.Tests
 {
@@ -17,38 +18,10 @@ namespace HomeManager.Tests
 
         public void Dispose() => _db.Dispose();
 
-        private static T Find<T>(Control parent, string name) where T : Control
-        {
-            return (T)parent.Controls.Find(name, true).Single();
-        }
+        // Acts on the next dialog of the given caption once it is shown.
+        private static void WhenShown(string caption, Action<Form> act) => Ui.WhenShown(f => f.Text == caption, act);
 
-        // Acts on the next dialog of the given caption once it is shown (the modal loop of ShowDialog runs the timer).
-        private static void WhenShown(string caption, Action<Form> act)
-        {
-            var timer = new Timer { Interval = 50 };
-            timer.Tick += (s, e) =>
-            {
-                Form dialog = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Text == caption && f.Visible);
-                if (dialog == null) return;
-                timer.Stop();
-                act(dialog);
-            };
-            timer.Start();
-        }
-
-        private static void Click(Form dialog, string button)
-        {
-            ((Button)AllControls(dialog).First(c => c is Button && c.Text.Replace("&", "") == button)).PerformClick();
-        }
-
-        private static IEnumerable<Control> AllControls(Control parent)
-        {
-            foreach (Control c in parent.Controls)
-            {
-                yield return c;
-                foreach (Control child in AllControls(c)) yield return child;
-            }
-        }
+        private static void Click(Form dialog, string button) => Button(dialog, button).PerformClick();
 
         private static Action<Form> Appraisal(DateTime? date, string amount)
         {

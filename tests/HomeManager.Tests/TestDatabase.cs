@@ -4,6 +4,7 @@ using System.Reflection;
 using FirebirdSql.Data.FirebirdClient;
 using TelreRo.Common.DAL;
 using TelreRo.HomeManager;
+using TelreRo.HomeManager.BLL;
 using Xunit;
 
 // The tests share TelreRoDatabase's static connection settings: run them one at a time.
@@ -32,6 +33,24 @@ namespace HomeManager.Tests
             ForgetViews();
             FbConnection.ClearAllPools();
             Directory.Delete(_folder, true);
+        }
+
+        public static int AddCategory(string name)
+        {
+            var category = new AssetTypes();
+            category.AddNew();
+            category.Description = name;
+            category.Save();
+            return category.AssetTypeID;
+        }
+
+        public static int AddLocation(string name)
+        {
+            var location = new Locations();
+            location.AddNew();
+            location.Description = name;
+            location.Save();
+            return location.LocationID;
         }
 
         /// <summary>

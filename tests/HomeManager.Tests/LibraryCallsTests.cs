@@ -141,6 +141,8 @@ namespace HomeManager.Tests
             }
         }
 
+        private static string[] Shown(DataGridView grid) => grid.Rows.Cast<DataGridViewRow>().Select(r => (string)r.Cells[0].Value).ToArray();
+
         [Fact]
         public void L2_TheFieldsNamesAndOrderChosenInTheExportTemplateReachTheExportedData()
         {
@@ -165,21 +167,25 @@ namespace HomeManager.Tests
                     {
                         var available = Find<DataGridView>(f, "kryptonDataGridViewAvailableFields");
                         var selected = Find<DataGridView>(f, "kryptonDataGridViewSelectedFields");
-                        foreach (string field in new[] { "PurchasePrice", "AssetID", "Brand", "Description" })
+                        void Pick(DataGridView grid, string field, string button)
                         {
-                            available.ClearSelection();
-                            available.Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells[0].Value == field).Selected = true;
-                            Click(f, "kryptonButtonAddToSelectedFields");
+                            grid.ClearSelection();
+                            grid.Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells[0].Value == field).Selected = true;
+                            Click(f, button);
                         }
+                        foreach (string field in new[] { "Brand", "AssetID", "ModelNumber" })
+                            Pick(available, field, "kryptonButtonAddToSelectedFields");
+                        Pick(selected, "AssetID", "kryptonButtonRemoveFromSelectedFields");  // ">" and "<" on fields that are not the last
+                        Pick(available, "PurchasePrice", "kryptonButtonAddToSelectedFields");
+                        Assert.Equal(new[] { "Description", "AssetID" }, Shown(available));
                         selected.ClearSelection();
                         selected.Rows[2].Selected = true;
-                        Click(f, "kryptonButtonMoveUp");  // Brand before AssetID
-                        selected.ClearSelection();
-                        selected.Rows[0].Selected = true;
-                        selected.CurrentCell = selected.Rows[0].Cells[0];
+                        selected.CurrentCell = selected.Rows[2].Cells[0];
                         Click(f, "kryptonButtonEdit");
                         selected.EditingControl.Text = "Price Paid";
                         selected.EndEdit();
+                        Click(f, "kryptonButtonMoveUp");  // PurchasePrice before ModelNumber
+                        Assert.Equal(new[] { "Brand", "PurchasePrice", "ModelNumber" }, Shown(selected));
                         Click(f, "buttonOk");
                     });
                     Assert.Equal(DialogResult.OK, editor.ShowDialog());
@@ -194,6 +200,11 @@ namespace HomeManager.Tests
                         fields.COLUMNNUMBER = editor.SelectedFields.Rows.IndexOf(row);
                     }
                     fields.Save();
+                    var saved = new ExportTemplateFields(TelreRoDatabase.ConnectionString);
+                    saved.Where.EXPORTEMPLATE_ID.Value = template.EXPORTTEMPLATEID;
+                    saved.Query.AddOrderBy("COLUMNNUMBER", MyGeneration.dOOdads.WhereParameter.Dir.ASC);
+                    saved.Query.Load();
+                    Assert.Equal(new[] { "Brand", "PurchasePrice", "ModelNumber" }, saved.DefaultView.Cast<DataRowView>().Select(r => (string)r["DATABASECOLUMNNAME"]));
                 }
 
                 using (var form = new ExportDataForm())
@@ -216,7 +227,7 @@ namespace HomeManager.Tests
                     Assert.Equal(".csv", form.SelectedFileExtension);
                     Click(form, "buttonOk");
 
-                    Assert.Equal(new[] { "Price_space_Paid", "Brand", "AssetID", "Description" },
+                    Assert.Equal(new[] { "Brand", "Price_space_Paid", "ModelNumber" },
                         exported.Columns.Cast<DataColumn>().Select(c => c.ColumnName).ToArray());
                     Assert.Equal("Bosch", exported.Rows[0]["Brand"].ToString().Trim());
                     Assert.Equal(80.0, Convert.ToDouble(exported.Rows[0]["Price_space_Paid"]));

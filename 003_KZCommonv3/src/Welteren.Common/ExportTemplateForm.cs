@@ -119,7 +119,7 @@ namespace TelreRo.Common.Forms
                     this.SelectedFields.Rows.Add(newrow);
                     this.SelectedFields.AcceptChanges();
                 }
-                this.kryptonDataGridViewAvailableFields.Rows.Remove(row);
+                this.AvailableFields.Rows.Remove(((DataRowView)row.DataBoundItem).Row);
             }
         }
 
@@ -134,7 +134,7 @@ namespace TelreRo.Common.Forms
                     this.AvailableFields.Rows.Add(newrow);
                     this.AvailableFields.AcceptChanges();
                 }
-                this.kryptonDataGridViewSelectedFields.Rows.Remove(row);
+                this.SelectedFields.Rows.Remove(((DataRowView)row.DataBoundItem).Row);
             }
         }
 

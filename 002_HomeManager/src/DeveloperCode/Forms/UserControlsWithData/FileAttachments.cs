@@ -154,14 +154,16 @@ namespace TelreRo.HomeManager.UserControls
             catch (FileInUseException)
             {
                 MessageBoxInformation.Show(Application.ProductName + " is unable to attach the file because is is in use by another process.  If the file is open in another window, please close the file and try again.", "Cannot attach file");
-                _dataFiles.RejectChanges();
-                _metaDataFiles.RejectChanges();
+                _dataFiles.MarkAsDeleted();
+                _metaDataFiles.MarkAsDeleted();
+                return;
             }
             catch (IOException)
             {
                 MessageBoxInformation.Show(Application.ProductName + " is unable to attach the file due to an IO Error attempting to read the file.  Please confirm that the file name is correct and that you have exclusive access to the file.", "Cannot attach file");
-                _dataFiles.RejectChanges();
-                _metaDataFiles.RejectChanges();
+                _dataFiles.MarkAsDeleted();
+                _metaDataFiles.MarkAsDeleted();
+                return;
             }
 
             LoadFiles(_metaDataFiles);

@@ -89,6 +89,9 @@ namespace TelreRo.HomeManager.Forms
         {
             if (disposing)
             {
+                ApplicationModel.CategoryAdded -= ApplicationModel_CategoryAdded;
+                ApplicationModel.CategoryEdited -= ApplicationModel_CategoryEdited;
+                ApplicationModel.CategoryDeleted -= ApplicationModel_CategoryDeleted;
                 _components?.Dispose();
             }
             base.Dispose(disposing);

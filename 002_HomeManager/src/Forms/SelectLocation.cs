@@ -88,6 +88,9 @@ namespace TelreRo.HomeManager.Forms
         {
             if (disposing)
             {
+                ApplicationModel.LocationAdded -= ApplicationModel_LocationAdded;
+                ApplicationModel.LocationEdited -= ApplicationModel_LocationEdited;
+                ApplicationModel.LocationDeleted -= ApplicationModel_LocationDeleted;
                 _components?.Dispose();
             }
             base.Dispose(disposing);

@@ -41,6 +41,7 @@ namespace TelreRo.UI.Controls
                         e.Handled = true;
                         return;
                     }
+                    base.OnKeyPress(e);
                     break;
 
                 case EnforcedDataType.Decimal:
@@ -59,6 +60,8 @@ namespace TelreRo.UI.Controls
 
                     if (e.KeyChar == (char)8 || e.KeyChar == '.' || e.KeyChar == ',' || e.KeyChar == '-' || char.IsNumber(e.KeyChar)) { }
                     else { e.Handled = true; return; }
+                    if (!e.Handled)
+                        base.OnKeyPress(e);
                     break;
                 case EnforcedDataType.Any:
                     base.OnKeyPress(e);

@@ -158,6 +158,8 @@ namespace TelreRo.HomeManager {
 			if (newDbFileInfo.Exists)
 				throw new ApplicationException("The specified file already exists.");
 
+			Directory.CreateDirectory(newDbFileInfo.DirectoryName);
+
 			FileInfo defaultDbFileInfo = new FileInfo(Application.StartupPath + @"\defaultdb.db");
 			if (defaultDbFileInfo.Exists)
 			{
@@ -298,7 +300,7 @@ namespace TelreRo.HomeManager {
                 form.ShowDialog();
             }
             catch (Exception) { }
-            System.Threading.Thread.CurrentThread.Suspend();
+            Environment.Exit(1);
         }
 
         private static void OpenDatabase(ref FileInfo file)

@@ -40,6 +40,7 @@ namespace TelreRo.HomeManager.UserControls
         {
             if( disposing )
             {
+                Application.Idle -= new EventHandler(Application_Idle);
                 if(components != null)
                 {
                     components.Dispose();

@@ -755,6 +755,7 @@ namespace TelreRo.HomeManager
         public static byte[] ReadBitmap2ByteArray(string fileName, bool reSize)
         {
             Bitmap bitmap = new Bitmap(fileName);
+            Bitmap original = bitmap;
 
             try
             {
@@ -777,6 +778,10 @@ namespace TelreRo.HomeManager
             finally
             {
                 bitmap.Dispose();
+                if (!ReferenceEquals(original, bitmap))
+                {
+                    original.Dispose();
+                }
             }
         }
 

@@ -1007,7 +1007,7 @@ namespace TelreRo.HomeManager.Forms
 
         void lstFilter_DragDrop_1(object sender, System.Windows.Forms.DragEventArgs e)
         {
-            string[] inventoryitem = e.Data.GetData(DataFormats.Text).ToString()?.Split(',');
+            string[] inventoryitem = e.Data.GetData(DataFormats.Text)?.ToString()?.Split(',');
             Point point = _lstFilter.PointToClient(new Point(e.X, e.Y));
 
             var listViewitem = _lstFilter.GetItemAt(point.X, point.Y);

@@ -168,6 +168,8 @@ namespace TelreRo.HomeManager.UserControls
 
         private void lstAppraisalList_DoubleClick(object sender, EventArgs e)
         {
+            if (_lstAppraisalList.SelectedItems.Count == 0)
+                return;
             using (AppraisalItemForm appraisalItemForm = new AppraisalItemForm(Convert.ToInt32(_lstAppraisalList.SelectedItems[0].Text)))
             {
                 if (appraisalItemForm.ShowDialog() == DialogResult.OK)
@@ -184,6 +186,8 @@ namespace TelreRo.HomeManager.UserControls
 
         private void btnDelete_Click(object sender, EventArgs e)
         {
+            if (_lstAppraisalList.SelectedItems.Count == 0)
+                return;
             if(MessageBox.Show("Are you sure you want to delete this record?","Confirm delete",MessageBoxButtons.YesNo,MessageBoxIcon.Question)==DialogResult.Yes)
             {
                 int appraisalId = Convert.ToInt32(_lstAppraisalList.SelectedItems[0].Text);

@@ -28,7 +28,7 @@ namespace TelreRo.Common.Forms.Controls
         public string SelectedReportName
         {
             get { return kryptonListBoxReports.SelectedValue.ToString(); }
-            set { kryptonListBoxReports.SelectedItem = value; }
+            set { kryptonListBoxReports.SelectedValue = value; }
         }
 
         public string SelectedHeader
@@ -44,7 +44,7 @@ namespace TelreRo.Common.Forms.Controls
                     return kryptonComboBoxHeaders.SelectedValue.ToString();
                 }
             }
-            set { kryptonComboBoxHeaders.SelectedItem = value; }
+            set { kryptonComboBoxHeaders.SelectedValue = value; }
         }
 
         public string SelectedFooter
@@ -60,7 +60,7 @@ namespace TelreRo.Common.Forms.Controls
                     return kryptonComboBoxFooters.SelectedValue.ToString();
                 }
             }
-            set { kryptonComboBoxFooters.SelectedItem = value; }
+            set { kryptonComboBoxFooters.SelectedValue = value; }
         }
 
         public string ReportFilter

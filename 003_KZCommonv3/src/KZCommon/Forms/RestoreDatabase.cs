@@ -184,6 +184,12 @@ namespace TelreRo.Common.Forms
             //make visible again
             enableForm(true);
 
+            if (e.Error != null)
+            {
+                MessageBoxWarning.Show(e.Error.Message, "Restore Operation failed");
+                return;
+            }
+
             // If we succeeded, call the event handler for the Restore completed event
             if ((bool)e.Result && RestoreCompleted != null)
                 RestoreCompleted(null, null);

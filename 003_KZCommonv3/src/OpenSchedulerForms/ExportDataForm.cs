@@ -29,7 +29,12 @@ namespace TelreRo.Common.Forms
 			InitializeComponent();
 			Text = Application.ProductName;
 			setDefaultFileName();
-			FormClosing += ExportDataForm_FormClosing;
+		}
+
+		protected override void OnFormClosing(FormClosingEventArgs e)
+		{
+			base.OnFormClosing(e);
+			ExportDataForm_FormClosing(this, e);
 		}
 
 		#region EventHandlers

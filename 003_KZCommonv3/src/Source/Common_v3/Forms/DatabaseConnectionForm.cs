@@ -188,7 +188,7 @@ namespace TelreRo.Common.Forms
             get
             {
                 if (Application.ProductName.Contains("Home Manager"))
-                    throw new NotImplementedException("A server version of Home Manager has not been released.");
+                    return String.Empty; // A server version of Home Manager has not been released.
 
                 if (Application.ProductName.Contains("Asset"))
                     return @"C:\TelreRo\AssetManager.adb";

@@ -162,6 +162,7 @@ namespace TelreRo.Common.Forms
                 NewRow[1] = OldRow[1];
                 this.SelectedFields.Rows.Remove(OldRow);
                 this.SelectedFields.Rows.InsertAt(NewRow, index + MoveAmount);
+                this.SelectedFields.AcceptChanges();
                 this.kryptonDataGridViewSelectedFields.ClearSelection();
                 this.kryptonDataGridViewSelectedFields.Rows[index + MoveAmount].Selected = true;
             }

@@ -120,7 +120,10 @@ namespace TelreRo.Common.Forms
 
             if (e.Data.GetDataPresent("System.Windows.Forms.TreeNode"))
             {
-                if (DestinationNode != null && this.TreeViewNodeDropped != null && !(DestinationNode == DraggingNode))
+                // a node can't be dropped onto itself or onto one of its own descendants
+                TreeNode parent = DestinationNode;
+                while (parent != null && parent != DraggingNode) parent = parent.Parent;
+                if (DestinationNode != null && this.TreeViewNodeDropped != null && parent == null)
                 {
                     this.TreeViewNodeDropped(sender, new TreeNodeDroppedEventArgs(DraggingNode, DestinationNode));
                     MoveNode(DraggingNode, DestinationNode);
@@ -247,8 +250,8 @@ namespace TelreRo.Common.Forms
         /// <param name="newParentNode">The new parent of that node</param>
         public void MoveNode(TreeNode nodeToMove, TreeNode newParentNode)
         {
-            // a node can't become its own parent
-            if (nodeToMove == newParentNode) return;
+            // a node can't become its own parent or a child of its own descendants
+            for (TreeNode p = newParentNode; p != null; p = p.Parent) if (p == nodeToMove) return;
 
             // remove the existing node from its current parent
             nodeToMove.Remove();
@@ -305,6 +308,7 @@ namespace TelreRo.Common.Forms
 
         protected override void Dispose(bool disposing)
         {
+            if (disposing) Application.Idle -= new EventHandler(Application_Idle);
             if (disposing && (components != null))
             {
                 components.Dispose();

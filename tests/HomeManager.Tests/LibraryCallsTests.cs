@@ -406,17 +406,29 @@ namespace HomeManager.Tests
                 Assert.Equal("Garden,House", string.Join(",", tree.Nodes[0].Nodes.Cast<TreeNode>().Select(n => n.Text)));
                 Assert.Equal("Garage,Kitchen", string.Join(",", node("1").Nodes.Cast<TreeNode>().Select(n => n.Text)));
 
-                // The user drags "Garage" and lets the mouse button go over "Garden" (once).
+                // The user drags a node and lets the mouse button go over another (once).
                 TreeNodeDroppedEventArgs dropped = null;
                 tree.TreeViewNodeDropped += (s, e) => dropped = e;
-                tree.SelectedNode = node("3");
-                Cursor.Position = tree.PointToScreen(new Point(node("4").Bounds.Left + 5, node("4").Bounds.Top + 5));
                 bool released = false;
                 tree.QueryContinueDrag += (s, e) => { e.Action = released ? DragAction.Cancel : DragAction.Drop; released = true; };
-                typeof(TreeView).GetMethod("OnItemDrag", BindingFlags.NonPublic | BindingFlags.Instance)
-                    .Invoke(tree, new object[] { new ItemDragEventArgs(MouseButtons.Left, node("3")) });
+                Action<string, string> drag = (from, onto) =>
+                {
+                    dropped = null;
+                    released = false;
+                    tree.SelectedNode = node(from);
+                    Cursor.Position = tree.PointToScreen(new Point(node(onto).Bounds.Left + 5, node(onto).Bounds.Top + 5));
+                    typeof(TreeView).GetMethod("OnItemDrag", BindingFlags.NonPublic | BindingFlags.Instance)
+                        .Invoke(tree, new object[] { new ItemDragEventArgs(MouseButtons.Left, node(from)) });
+                };
+                drag("3", "4");
                 Assert.Equal("Garage>Garden", dropped?.SourceNode.Text + ">" + dropped?.DestinationNode.Text);
                 Assert.Equal("Garden", node("3").Parent.Text);
+
+                // "House" dropped onto "Kitchen", a room inside it, stays where it is.
+                drag("1", "2");
+                Assert.Null(dropped);
+                Assert.Equal("House", node("2").Parent.Text);
+                Assert.Equal("All", node("1").Parent.Text);
 
                 // Right-click on "Kitchen", then Rename from the context menu.
                 TreeNode kitchen = node("2");

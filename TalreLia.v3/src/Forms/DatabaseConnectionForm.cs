@@ -9,7 +9,6 @@ using FirebirdSql.Data.FirebirdClient;
 using TelreRo.Common.DAL;
 using TelreRo.Common.Forms.Controls;
 using TelreRo.Common.Properties;
-using PopupMessageWindowForm;
 using Application = System.Windows.Forms.Application;
 
 namespace TelreRo.Common.Forms

@@ -463,8 +463,8 @@ namespace TelreRo.HomeManager
             InventoryForm.inventoryGeneral.currCurrentValue.Text = assets.s_CurrentValue;
             InventoryForm.inventoryGeneral.currPurchasePrice.Text = assets.s_PurchasePrice;
             InventoryForm.inventoryGeneral.currReplacementValue.Text = assets.s_ReplacementValue;
-            InventoryForm.txtWarrantyInformation.Text = Utilities.ConvertByteArrayToString((byte[])assets.WarrantyDetails);
-            InventoryForm.txtNotes.Text = Utilities.ConvertByteArrayToString((byte[])assets.Notes);
+            InventoryForm.txtWarrantyInformation.Text = Utilities.ConvertByteArrayToString(assets.WarrantyDetails);
+            InventoryForm.txtNotes.Text = Utilities.ConvertByteArrayToString(assets.Notes);
             InventoryForm.txtManufacturerPhone.Text = assets.ManufacturerPhone.TrimEnd();
             InventoryForm.txtManufacturerWebsite.Text = assets.ManufacturerWebsite.TrimEnd();
 
@@ -493,10 +493,10 @@ namespace TelreRo.HomeManager
             assets.Description = InventoryForm.inventoryGeneral.txtDescription.Text;
             assets.Brand = InventoryForm.inventoryGeneral.txtBrand.Text;
             assets.ModelNumber = InventoryForm.inventoryGeneral.txtModel.Text;
-            assets.Location_ID = Convert.ToInt32(((ILookUpField)InventoryForm.inventoryGeneral.cboLocation.SelectedItem).Value);
-            assets.AssetType_ID = Convert.ToInt32(((ILookUpField)InventoryForm.inventoryGeneral.cboCategory.SelectedItem).Value);
-            assets.Status_ID = Convert.ToInt32(((ILookUpField)InventoryForm.inventoryGeneral.cboStatus.SelectedItem).Value);
-            assets.Condition_ID = Convert.ToInt32(((ILookUpField)InventoryForm.inventoryGeneral.cboCondition.SelectedItem).Value);
+            assets.Location_ID = ((ILookUpField)InventoryForm.inventoryGeneral.cboLocation.SelectedItem).Value;
+            assets.AssetType_ID = ((ILookUpField)InventoryForm.inventoryGeneral.cboCategory.SelectedItem).Value;
+            assets.Status_ID = ((ILookUpField)InventoryForm.inventoryGeneral.cboStatus.SelectedItem).Value;
+            assets.Condition_ID = ((ILookUpField)InventoryForm.inventoryGeneral.cboCondition.SelectedItem).Value;
             assets.PurchaseDate = InventoryForm.inventoryGeneral.dtPurchaseDate.Value;
             assets.PurchasedAt = InventoryForm.inventoryGeneral.txtPurchasedAt.Text;
             assets.s_CurrentValue = InventoryForm.inventoryGeneral.currCurrentValue.Text;

@@ -35,7 +35,7 @@ namespace TelreRo.HomeManager {
 			if (args.Length > 0)
 			{
 				//File is not a data file.
-				if ((String)args[0].ToUpper().Substring(args[0].Length - 3, 3) != "HDB")
+				if (args[0].ToUpper().Substring(args[0].Length - 3, 3) != "HDB")
 				{
 					MessageBox.Show(Resources.Localization.MainViewStringResources.FileIsNotHMDatabase);
 				}
@@ -317,14 +317,14 @@ namespace TelreRo.HomeManager {
             if (openFileDialog1.ShowDialog() == DialogResult.OK)
             {
 				//Cannot directly open the archive file.
-                if ((String)openFileDialog1.FileName.ToUpper().Substring(openFileDialog1.FileName.Length - 3, 3) == "HBK")
+                if (openFileDialog1.FileName.ToUpper().Substring(openFileDialog1.FileName.Length - 3, 3) == "HBK")
                 {
                     MessageBox.Show(Resources.Localization.MainViewStringResources.UseFileRestoreMenu);
                     return;
                 }
 
 				//File is not a data file.
-				if ((String)openFileDialog1.FileName.ToUpper().Substring(openFileDialog1.FileName.Length - 3, 3) != "HDB")
+				if (openFileDialog1.FileName.ToUpper().Substring(openFileDialog1.FileName.Length - 3, 3) != "HDB")
 				{
 					MessageBox.Show(Resources.Localization.MainViewStringResources.FileIsNotHMDatabase);
 					return;

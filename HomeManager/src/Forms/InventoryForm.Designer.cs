@@ -1025,11 +1025,11 @@ namespace TelreRo.HomeManager.Forms
                     switch (ApplicationModel.FilterType)
                     {
                         case "Category":
-                            asset.AssetType_ID = Convert.ToInt32(Convert.ToInt32(val));
+                            asset.AssetType_ID = Convert.ToInt32(val);
                             break;
 
                         case "Location":
-                            asset.Location_ID = Convert.ToInt32(Convert.ToInt32(val));
+                            asset.Location_ID = Convert.ToInt32(val);
                             break;
 
                         default:

@@ -126,8 +126,7 @@ namespace TelreRo.Common.DAL
 
             Assembly assembly = Assembly.Load(assemblyName);
             Stream inputStream = assembly.GetManifestResourceStream(resourceName);                        
-            StreamReader sr = new StreamReader(inputStream, System.Text.Encoding.Default);
-            return sr;
+            return new StreamReader(inputStream, System.Text.Encoding.Default);
 
         }
         #endregion

@@ -81,7 +81,7 @@ namespace TelreRo.Common.Forms
 
         string UpdateAvailable(bool AutoProxy)
         {
-            DialogResult DR = (DialogResult)DialogResult.Yes;
+            DialogResult DR = DialogResult.Yes;
             string ProductVersion;
             string PostData;
             string ProductName = Application.ProductName;

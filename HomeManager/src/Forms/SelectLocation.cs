@@ -284,11 +284,11 @@ namespace TelreRo.HomeManager.Forms
 
             if (result.OK)
             {
-                var newCategory = result.Text;
+                var newLocation = result.Text;
 
                 ApplicationModel.AddLocation(new LookUpField
                                                  {
-                                                     Description = newCategory
+                                                     Description = newLocation
                                                  });
             }
         }
@@ -300,8 +300,8 @@ namespace TelreRo.HomeManager.Forms
 
         private void ApplicationModel_LocationAdded(object sender, EventArgs e)
         {
-            LookUpField category = (LookUpField) sender;
-            LoadLocations(category.Value);
+            LookUpField location = (LookUpField) sender;
+            LoadLocations(location.Value);
         }
 
         private void ApplicationModel_LocationDeleted(object sender, EventArgs e)

@@ -82,7 +82,7 @@ namespace TelreRo.Common.Forms
         string UpdateAvailable(bool AutoProxy)
         {
             DialogResult DR = DialogResult.Yes;
-            string ProductVersion;
+            string answer;
             string PostData;
             string ProductName = Application.ProductName;
             string appVersion = Assembly.GetEntryAssembly().GetName().Version.ToString();
@@ -116,12 +116,12 @@ namespace TelreRo.Common.Forms
 
                     //Read Response
                     StreamReader SRD = new StreamReader((Req.GetResponse().GetResponseStream()));
-                    ProductVersion = SRD.ReadLine();
+                    answer = SRD.ReadLine();
                     SRD.Close();
 
                     DR = DialogResult.No;
 
-                    return ProductVersion;
+                    return answer;
                 }
                 catch (WebException ex1)
                 {

@@ -51,7 +51,7 @@ namespace TelreRo.Common.Forms
 			// Get the version of this assembly
 			string prodVersion = Assembly.GetEntryAssembly()?.GetName().Version?.ToString();
 
-			bool useNoProxy = false;
+			bool useProxy = false;
 			while (dlgResult == DialogResult.Yes)
 			{
 				// Create a new HTTP request to our servers POST
@@ -71,7 +71,7 @@ namespace TelreRo.Common.Forms
 
 				//Proxy must be null or an exception is thrown when this code previously ran on Vista systems
 				// For the sake of speed, we try first with out a proxy and if it fails, we try again with a proxy
-				if (!useNoProxy)
+				if (!useProxy)
 				{
 					myRequest.Proxy = null;
 				}
@@ -107,7 +107,7 @@ namespace TelreRo.Common.Forms
 				catch (WebException)
 				{
 					// Unable to connect without using a proxy or with, try using proxy and ask the user if they want to try again
-					useNoProxy = true;
+					useProxy = true;
 					dlgResult = MessageBoxYesNoQuestion.Show(Application.ProductName + " was unable to connect to the feedback server. Would you like to attempt the connection again?", "Cannot connect to server");
 					if (dlgResult == DialogResult.No)
 					{

@@ -30,7 +30,7 @@ namespace TelreRo.Common.Forms
         private ComponentFactory.Krypton.Toolkit.KryptonButton kryptonButtonBrowse;
         private ComponentFactory.Krypton.Toolkit.KryptonPanel kryptonPanel1;
         private ComponentFactory.Krypton.Toolkit.KryptonBorderEdge kryptonBorderEdge1;
-        private System.Windows.Forms.ProgressBar progressBarBackup;
+        private System.Windows.Forms.ProgressBar progressBarRestore;
         private ComponentFactory.Krypton.Toolkit.KryptonButton kryptonButtonCancel;
         private ComponentFactory.Krypton.Toolkit.KryptonButton kryptonButtonRestore;
         private ComponentFactory.Krypton.Toolkit.KryptonLabel kryptonLabel2;
@@ -312,7 +312,7 @@ namespace TelreRo.Common.Forms
             this.kryptonButtonRestore = new ComponentFactory.Krypton.Toolkit.KryptonButton();
             this.kryptonBorderEdge1 = new ComponentFactory.Krypton.Toolkit.KryptonBorderEdge();
             this.kryptonButtonBrowse = new ComponentFactory.Krypton.Toolkit.KryptonButton();
-            this.progressBarBackup = new System.Windows.Forms.ProgressBar();
+            this.progressBarRestore = new System.Windows.Forms.ProgressBar();
             this.kryptonLabel2 = new ComponentFactory.Krypton.Toolkit.KryptonLabel();
             this.textBoxBackupFile = new System.Windows.Forms.TextBox();
             this.buttonBrowse = new ComponentFactory.Krypton.Toolkit.KryptonButton();
@@ -378,7 +378,7 @@ namespace TelreRo.Common.Forms
             // 
             this.kryptonPanel.Controls.Add(this.kryptonPanel1);
             this.kryptonPanel.Controls.Add(this.kryptonButtonBrowse);
-            this.kryptonPanel.Controls.Add(this.progressBarBackup);
+            this.kryptonPanel.Controls.Add(this.progressBarRestore);
             this.kryptonPanel.Dock = System.Windows.Forms.DockStyle.Fill;
             this.kryptonPanel.Location = new System.Drawing.Point(0, 50);
             this.kryptonPanel.Name = "kryptonPanel";
@@ -431,13 +431,13 @@ namespace TelreRo.Common.Forms
             this.kryptonButtonBrowse.TabIndex = 1;
             this.kryptonButtonBrowse.Values.Text = "Browse...";
             // 
-            // progressBarBackup
+            // progressBarRestore
             // 
-            this.progressBarBackup.Location = new System.Drawing.Point(13, 52);
-            this.progressBarBackup.Name = "progressBarBackup";
-            this.progressBarBackup.Size = new System.Drawing.Size(358, 23);
-            this.progressBarBackup.TabIndex = 5;
-            this.progressBarBackup.Visible = false;
+            this.progressBarRestore.Location = new System.Drawing.Point(13, 52);
+            this.progressBarRestore.Name = "progressBarRestore";
+            this.progressBarRestore.Size = new System.Drawing.Size(358, 23);
+            this.progressBarRestore.TabIndex = 5;
+            this.progressBarRestore.Visible = false;
             // 
             // kryptonLabel2
             // 

@@ -25,7 +25,7 @@ namespace TelreRo.HomeManager.Forms
         private Splash _splashform;
         private KryptonManager _kryptonManager;
         private System.Windows.Forms.MenuStrip _menuStrip1;
-        private System.Windows.Forms.ToolStripMenuItem _fToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem _fileToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem _helpToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem _newToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem _openToolStripMenuItem;
@@ -164,7 +164,7 @@ namespace TelreRo.HomeManager.Forms
             this._openFileDialog1 = new System.Windows.Forms.OpenFileDialog();
             this._kryptonManager = new ComponentFactory.Krypton.Toolkit.KryptonManager(this.components);
             this._menuStrip1 = new System.Windows.Forms.MenuStrip();
-            this._fToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this._fileToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this._newToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this._openToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this._toolStripSeparator4 = new System.Windows.Forms.ToolStripSeparator();
@@ -217,7 +217,7 @@ namespace TelreRo.HomeManager.Forms
             // 
             this._menuStrip1.Font = new System.Drawing.Font("Segoe UI", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point);
             this._menuStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this._fToolStripMenuItem,
+            this._fileToolStripMenuItem,
             this._viewToolStripMenuItem,
             this._helpToolStripMenuItem});
             this._menuStrip1.Location = new System.Drawing.Point(0, 0);
@@ -226,9 +226,9 @@ namespace TelreRo.HomeManager.Forms
             this._menuStrip1.TabIndex = 4;
             this._menuStrip1.Text = "menuStrip1";
             // 
-            // _fToolStripMenuItem
+            // _fileToolStripMenuItem
             // 
-            this._fToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this._fileToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this._newToolStripMenuItem,
             this._openToolStripMenuItem,
             this._toolStripSeparator4,
@@ -237,9 +237,9 @@ namespace TelreRo.HomeManager.Forms
             this._restoreFromBackupFileToolStripMenuItem,
             this._toolStripSeparator6,
             this._exitToolStripMenuItem});
-            this._fToolStripMenuItem.Name = "_fToolStripMenuItem";
-            this._fToolStripMenuItem.Size = new System.Drawing.Size(37, 20);
-            this._fToolStripMenuItem.Text = "&File";
+            this._fileToolStripMenuItem.Name = "_fileToolStripMenuItem";
+            this._fileToolStripMenuItem.Size = new System.Drawing.Size(37, 20);
+            this._fileToolStripMenuItem.Text = "&File";
             // 
             // _newToolStripMenuItem
             // 

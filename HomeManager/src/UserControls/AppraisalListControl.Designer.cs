@@ -49,7 +49,7 @@ namespace TelreRo.HomeManager.UserControls
             // newAppraisalMenu
             // 
             _newAppraisalMenu.Text = "New";
-            _newAppraisalMenu.Click += new EventHandler(menuItem1_Click);
+            _newAppraisalMenu.Click += new EventHandler(NewAppraisalMenu_Click);
             // 
             // editAppraisalMenu
             // 
@@ -137,7 +137,7 @@ namespace TelreRo.HomeManager.UserControls
             _btnNew.Values.ImageStates.ImageCheckedPressed = null;
             _btnNew.Values.ImageStates.ImageCheckedTracking = null;
             _btnNew.Values.Text = "New";
-            _btnNew.Click += new EventHandler(button1_Click);
+            _btnNew.Click += new EventHandler(btnNew_Click);
             // 
             // AppraisalListControl
             // 
@@ -150,7 +150,7 @@ namespace TelreRo.HomeManager.UserControls
         }
         #endregion
 
-        private void button1_Click(object sender, EventArgs e)
+        private void btnNew_Click(object sender, EventArgs e)
         {
             using (AppraisalItemForm appraisalItemForm = new AppraisalItemForm())
             {
@@ -161,9 +161,9 @@ namespace TelreRo.HomeManager.UserControls
             }
         }
 
-        private void menuItem1_Click(object sender, EventArgs e)
+        private void NewAppraisalMenu_Click(object sender, EventArgs e)
         {
-            button1_Click(_newAppraisalMenu, null);
+            btnNew_Click(_newAppraisalMenu, null);
         }
 
         private void lstAppraisalList_DoubleClick(object sender, EventArgs e)

@@ -13,7 +13,7 @@ using static HomeManager.Tests.Ui;
 
 namespace HomeManager.Tests
 {
-    // The Inventory view's editing jobs (J24-J26, J28-J31, J33, J34, J39), through the tabs and dialogs as the program
+    // The Inventory view's editing, through the tabs and dialogs as the program
     // joins them, on the data file of InventoryViewTests (Tools/Garden, Shed/Garage, Drill, Saw, Rake).
     public partial class InventoryViewTests
     {

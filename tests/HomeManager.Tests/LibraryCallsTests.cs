@@ -21,7 +21,7 @@ using Timer = System.Windows.Forms.Timer;
 
 namespace HomeManager.Tests
 {
-    // The shared library's dialogs and services that Home Manager itself never opens (L1-L4, L6-L10), called as their
+    // The shared library's dialogs and services that Home Manager itself never opens, called as their
     // code sets out, on a real data file.
     public class LibraryCallsTests
     {
@@ -80,7 +80,7 @@ namespace HomeManager.Tests
         }
 
         [Fact]
-        public void L1_DatabaseConnectionForm_TestsTheFileAndTheServerAndSavesOnlyAfterAPassingTest()
+        public void DatabaseConnectionForm_TestsTheFileAndTheServerAndSavesOnlyAfterAPassingTest()
         {
             using (new TestDatabase())
             {
@@ -144,7 +144,7 @@ namespace HomeManager.Tests
         private static string[] Shown(DataGridView grid) => grid.Rows.Cast<DataGridViewRow>().Select(r => (string)r.Cells[0].Value).ToArray();
 
         [Fact]
-        public void L2_TheFieldsNamesAndOrderChosenInTheExportTemplateReachTheExportedData()
+        public void TheFieldsNamesAndOrderChosenInTheExportTemplateReachTheExportedData()
         {
             using (new TestDatabase())
             {
@@ -236,7 +236,7 @@ namespace HomeManager.Tests
         }
 
         [Fact]
-        public void L3_KZMessageFormMessageBoxWarningAndEditText_ShowTheTextAndGiveTheAnswerChosen()
+        public void KZMessageFormMessageBoxWarningAndEditText_ShowTheTextAndGiveTheAnswerChosen()
         {
             var cases = new[]
             {
@@ -281,7 +281,7 @@ namespace HomeManager.Tests
         }
 
         [Fact]
-        public void L4_UpdateLicenseKeyForm_ClosesOnlyAfterTheCountDownAndRefusesTheKey()
+        public void UpdateLicenseKeyForm_ClosesOnlyAfterTheCountDownAndRefusesTheKey()
         {
             LicenseManager.LicenseFilePath = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".lic");
             LicenseManager.ProductId = 1;
@@ -319,7 +319,7 @@ namespace HomeManager.Tests
         }
 
         [Fact]
-        public void L6_DuplicateInstanceIssue_ConnectToTheServerExplainsHowAndAnswersOk()
+        public void DuplicateInstanceIssue_ConnectToTheServerExplainsHowAndAnswersOk()
         {
             using (var dialog = new DuplicateInstanceIssue())
             {
@@ -342,7 +342,7 @@ namespace HomeManager.Tests
         }
 
         [Fact]
-        public void L7_ReportOptionsKeepHeaderFooterAndLogoInTheDataFileAndTheReportUsesThem()
+        public void ReportOptionsKeepHeaderFooterAndLogoInTheDataFileAndTheReportUsesThem()
         {
             using (new TestDatabase())
             using (var form = new Form())
@@ -384,7 +384,7 @@ namespace HomeManager.Tests
         }
 
         [Fact]
-        public void L8_KZTreeView_FillsFromADataTableMovesDroppedNodesRenamesAndDeletes()
+        public void KZTreeView_FillsFromADataTableMovesDroppedNodesRenamesAndDeletes()
         {
             var rooms = new DataTable();
             rooms.Columns.Add("ID", typeof(int));
@@ -448,7 +448,7 @@ namespace HomeManager.Tests
         }
 
         [Fact]
-        public void L9_SearchBoxesRaiseSearchClickedOnEnterAndShowThePlaceholderWhenEmpty()
+        public void SearchBoxesRaiseSearchClickedOnEnterAndShowThePlaceholderWhenEmpty()
         {
             using (var form = new Form())
             {
@@ -485,7 +485,7 @@ namespace HomeManager.Tests
         }
 
         [Fact]
-        public void L10_DatabaseUtility_ReportsTheSystemLogTableCountsAndTheDatabaseHeader()
+        public void DatabaseUtility_ReportsTheSystemLogTableCountsAndTheDatabaseHeader()
         {
             using (new TestDatabase())
             {

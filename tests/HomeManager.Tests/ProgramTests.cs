@@ -68,7 +68,7 @@ namespace HomeManager.Tests
         }
 
         [Fact]
-        public void J1_FirstStartCreatesTheDataFileAndLaterStartsReopenTheLastOne()
+        public void FirstStartCreatesTheDataFileAndLaterStartsReopenTheLastOne()
         {
             FileInfo file = NewDataFile("HomeManagerData.HDB");
             Assert.Equal(file.FullName, Settings.Default.LastDatabaseFile);
@@ -84,7 +84,7 @@ namespace HomeManager.Tests
         }
 
         [Fact]
-        public void J2_AHomeManagerFileOnTheCommandLineIsOpenedAndAnyOtherArgumentIsRefused()
+        public void AHomeManagerFileOnTheCommandLineIsOpenedAndAnyOtherArgumentIsRefused()
         {
             FileInfo file = NewDataFile("Given.HDB");
             string opened = null;
@@ -101,7 +101,7 @@ namespace HomeManager.Tests
         }
 
         [Fact]
-        public void J3_AnOlderDataFileIsUpgradedWhenOpened()
+        public void AnOlderDataFileIsUpgradedWhenOpened()
         {
             TelreRoDatabase.DbType = DatabaseType.FirebirdEmbedded;
             TelreRoDatabase.DatabasePath = Path.Combine(_folder, "Old.HDB");
@@ -117,7 +117,7 @@ namespace HomeManager.Tests
         }
 
         [Fact]
-        public void J4_AFileThatCannotBeOpenedOffersTheWayOnAndQuitEndsTheProgram()
+        public void AFileThatCannotBeOpenedOffersTheWayOnAndQuitEndsTheProgram()
         {
             Directory.CreateDirectory(_folder);
             string junk = Path.Combine(_folder, "Junk.HDB");
@@ -135,7 +135,7 @@ namespace HomeManager.Tests
         }
 
         [Fact]
-        public void J6_J11_J12_J13_ViewsThemesAndAboutAreKeptByTheMainWindow()
+        public void ViewsThemesAndAboutAreKeptByTheMainWindow()
         {
             NewDataFile("Window.HDB");
             Assert.True(EntryPoint.InitializeDatabase(null));
@@ -166,7 +166,7 @@ namespace HomeManager.Tests
         }
 
         [Fact]
-        public void J17_TheToolbarsHelpOpensTheUserGuidesTopicInTheHelpViewer()
+        public void TheToolbarsHelpOpensTheUserGuidesTopicInTheHelpViewer()
         {
             // The code starts <StartupPath>\hh.exe: the build puts the viewer's stand-in beside HomeManager.exe; under the
             // test host the startup folder is the host's own, so it is linked there from the test's folder.
@@ -184,7 +184,7 @@ namespace HomeManager.Tests
         }
 
         [Fact]
-        public void J9_J10_ABackupMadeFromTheFileMenuBringsTheDataBackWhenRestored()
+        public void ABackupMadeFromTheFileMenuBringsTheDataBackWhenRestored()
         {
             // The code starts <StartupPath>\gbak.exe: the build links it beside HomeManager.exe; under the test host the
             // startup folder is the host's own, so it is linked there the same way.
@@ -218,7 +218,7 @@ namespace HomeManager.Tests
         }
 
         [Fact]
-        public void J9_ABackupToAFolderThatDoesNotExistIsRefusedAndTheDataFileStaysEmbedded()
+        public void ABackupToAFolderThatDoesNotExistIsRefusedAndTheDataFileStaysEmbedded()
         {
             NewDataFile("Backup.HDB");
             Assert.True(EntryPoint.InitializeDatabase(null));
@@ -248,7 +248,7 @@ namespace HomeManager.Tests
         }
 
         [Fact]
-        public void J7_J8_AnotherDataFileIsOpenedAndOneThatCannotBeOpenedIsRefused()
+        public void AnotherDataFileIsOpenedAndOneThatCannotBeOpenedIsRefused()
         {
             NewDataFile("First.HDB");
             Assert.True(EntryPoint.InitializeDatabase(null));

@@ -14,7 +14,7 @@ using Xunit;
 
 namespace HomeManager.Tests
 {
-    // The Reports view's jobs (J35-J38): each report's preview shows the assets of the filter, grouped and sorted as chosen.
+    // The Reports view: each report's preview shows the assets of the filter, grouped and sorted as chosen.
     public class ReportsTests : IDisposable
     {
         private readonly TestDatabase _db = new TestDatabase();

@@ -11,7 +11,7 @@ using static HomeManager.Tests.Ui;
 
 namespace HomeManager.Tests
 {
-    // The Residence view's jobs (J18-J20): the home's details, the appraisal list and the appraisal chart.
+    // The Residence view: the home's details, the appraisal list and the appraisal chart.
     public class ResidenceTests : IDisposable
     {
         private readonly TestDatabase _db = new TestDatabase();

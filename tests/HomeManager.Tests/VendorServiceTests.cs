@@ -12,7 +12,7 @@ using Xunit;
 
 namespace HomeManager.Tests
 {
-    // The forms that post to the vendor's web service (J5, J15, J16, L5), each against the service's stand-in
+    // The forms that post to the vendor's web service, each against the service's stand-in
     // (stubs/VendorWebService) that the test starts on a free loopback port and gives the form as its address.
     public class VendorServiceTests : IDisposable
     {
@@ -102,7 +102,7 @@ namespace HomeManager.Tests
         }
 
         [Fact]
-        public void J5_ExceptionForm_SendPostsTheErrorReport()
+        public void ExceptionForm_SendPostsTheErrorReport()
         {
             string[] messages = InProgramDomain(SendErrorReport, StartService("1.0") + "exception/report.aspx");
 
@@ -119,7 +119,7 @@ namespace HomeManager.Tests
         }
 
         [Fact]
-        public void J15_FeedbackForm_PostsTheFeedback()
+        public void FeedbackForm_PostsTheFeedback()
         {
             string[] messages = InProgramDomain(SendFeedback, StartService("1.0") + "exception/report.aspx");
 
@@ -137,7 +137,7 @@ namespace HomeManager.Tests
         }
 
         [Fact]
-        public void L5_EvaluationForm_PostsTheQuestionAsEvaluation()
+        public void EvaluationForm_PostsTheQuestionAsEvaluation()
         {
             string[] messages = InProgramDomain(SendEvaluation, StartService("1.0") + "exception/report.aspx");
 
@@ -163,7 +163,7 @@ namespace HomeManager.Tests
         }
 
         [Fact]
-        public void J16_CheckForUpdatesForm_OffersDownloadAndBackupWhenANewerVersionIsOut()
+        public void CheckForUpdatesForm_OffersDownloadAndBackupWhenANewerVersionIsOut()
         {
             Version running = AssemblyName.GetAssemblyName(ServiceExe).Version;
             string[] result = InProgramDomain(CheckForUpdates, StartService(new Version(running.Major + 1, 0).ToString()) + "products/CheckForUpdate.aspx");

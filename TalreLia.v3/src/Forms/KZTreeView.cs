@@ -120,10 +120,7 @@ namespace TelreRo.Common.Forms
 
             if (e.Data.GetDataPresent("System.Windows.Forms.TreeNode"))
             {
-                // a node can't be dropped onto itself or onto one of its own descendants
-                TreeNode parent = DestinationNode;
-                while (parent != null && parent != DraggingNode) parent = parent.Parent;
-                if (DestinationNode != null && this.TreeViewNodeDropped != null && parent == null)
+                if (DestinationNode != null && this.TreeViewNodeDropped != null && !IsSelfOrDescendant(DestinationNode, DraggingNode))
                 {
                     this.TreeViewNodeDropped(sender, new TreeNodeDroppedEventArgs(DraggingNode, DestinationNode));
                     MoveNode(DraggingNode, DestinationNode);
@@ -251,7 +248,7 @@ namespace TelreRo.Common.Forms
         public void MoveNode(TreeNode nodeToMove, TreeNode newParentNode)
         {
             // a node can't become its own parent or a child of its own descendants
-            for (TreeNode p = newParentNode; p != null; p = p.Parent) if (p == nodeToMove) return;
+            if (IsSelfOrDescendant(newParentNode, nodeToMove)) return;
 
             // remove the existing node from its current parent
             nodeToMove.Remove();
@@ -261,6 +258,12 @@ namespace TelreRo.Common.Forms
             newParentNode.Nodes.Add(nodeToMove);
 
            
+        }
+
+        private static bool IsSelfOrDescendant(TreeNode node, TreeNode ancestor)
+        {
+            for (TreeNode p = node; p != null; p = p.Parent) if (p == ancestor) return true;
+            return false;
         }
 
         private void showItemDrag(ItemDragEventArgs e, TreeView tv)

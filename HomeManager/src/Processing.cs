@@ -74,6 +74,7 @@ namespace TelreRo.HomeManager {
             // 
             // kryptonPanel1
             // 
+            this.kryptonPanel1.Controls.Add(this.labelMessage);
             this.kryptonPanel1.Controls.Add(this.labelProcessingMessage);
             this.kryptonPanel1.Controls.Add(this.progressBar1);
             this.kryptonPanel1.Dock = System.Windows.Forms.DockStyle.Fill;
@@ -106,7 +107,6 @@ namespace TelreRo.HomeManager {
             this.AutoScaleBaseSize = new System.Drawing.Size(5, 13);
             this.ClientSize = new System.Drawing.Size(322, 142);
             this.Controls.Add(this.kryptonPanel1);
-            this.Controls.Add(this.labelMessage);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedSingle;
             this.MaximizeBox = false;
             this.MinimizeBox = false;

@@ -322,6 +322,17 @@ namespace HomeManager.Tests
             left.Query.Load();
             Assert.Equal(1, left.RowCount);
             Assert.Equal("1 of 1", toolbar.Items["_toolStripLabelPictureCounter"].Text);
+
+            // the import's dialog shows its count, with nothing over it
+            using (var processing = new Processing())
+            {
+                processing.Show();
+                processing.MaxIncrement = 2;
+                processing.Increment(1);
+                Label count = Ui.Find<Label>(processing, "labelMessage");
+                Assert.Equal("Processing 1 of 2", count.Text);
+                Assert.Same(count, count.Parent.GetChildAtPoint(new Point(count.Left + 1, count.Top + 1)));
+            }
         }
 
         [Fact]

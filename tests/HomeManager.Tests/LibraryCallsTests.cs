@@ -361,6 +361,7 @@ namespace HomeManager.Tests
                 CompanyLogo.Image = null;  // as at the next start of the program: the logo comes from the data file
 
                 var options = new ReportOptions();
+                Assert.Equal(String.Empty, options.SelectedReportName);  // no report chosen before the list loads
                 form.Controls.Add(options);
                 form.Show();
                 options.LoadData("Inventory");
@@ -411,14 +412,18 @@ namespace HomeManager.Tests
                 tree.TreeViewNodeDropped += (s, e) => dropped = e;
                 bool released = false;
                 tree.QueryContinueDrag += (s, e) => { e.Action = released ? DragAction.Cancel : DragAction.Drop; released = true; };
+                int drops = 0;
+                tree.DragDrop += (s, e) => drops++;
                 Action<string, string> drag = (from, onto) =>
                 {
                     dropped = null;
                     released = false;
+                    drops = 0;
                     tree.SelectedNode = node(from);
                     Cursor.Position = tree.PointToScreen(new Point(node(onto).Bounds.Left + 5, node(onto).Bounds.Top + 5));
                     typeof(TreeView).GetMethod("OnItemDrag", BindingFlags.NonPublic | BindingFlags.Instance)
                         .Invoke(tree, new object[] { new ItemDragEventArgs(MouseButtons.Left, node(from)) });
+                    for (int i = 0; drops == 0 && i < 100; i++) { Application.DoEvents(); Thread.Sleep(10); }  // Mono may hand the drop on after the drag returns
                 };
                 drag("3", "4");
                 Assert.Equal("Garage>Garden", dropped?.SourceNode.Text + ">" + dropped?.DestinationNode.Text);

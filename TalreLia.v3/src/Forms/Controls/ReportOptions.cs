@@ -27,7 +27,7 @@ namespace TelreRo.Common.Forms.Controls
 
         public string SelectedReportName
         {
-            get { return kryptonListBoxReports.SelectedValue.ToString(); }
+            get { return kryptonListBoxReports.SelectedValue == null ? String.Empty : kryptonListBoxReports.SelectedValue.ToString(); }
             set { kryptonListBoxReports.SelectedValue = value; }
         }
 
